@@ -1,0 +1,6 @@
+namespace ZenleNix.artcollectionDataSetTableAdapters {
+    
+    
+    public class ItemsTableAdapter {
+    }
+}
