@@ -220,8 +220,7 @@ namespace ZenleNix
             {
                 // A missing PathCatalogue key gives null, and ToString then throws. The exception
                 // is swallowed, so the dialog opens at its default location.
-                NameValueCollection appSettings1 = ConfigurationManager.AppSettings;
-                string s2 = appSettings1["PathCatalogue"].ToString();
+                string s2 = Lit_Config("PathCatalogue").ToString();
                 folderDialog.SelectedPath = (s2.Trim());
             }
             catch (NullReferenceException)
@@ -263,9 +262,9 @@ namespace ZenleNix
                 string xChar;
                 List<string> Index = new List<string>();
 
-                while(ChaineNom.IndexOf("\\") > -1)
+                while(ChaineNom.IndexOf(Path.DirectorySeparatorChar) > -1)
                 {
-                    xPos = ChaineNom.IndexOf("\\") + "\\".Length;
+                    xPos = ChaineNom.IndexOf(Path.DirectorySeparatorChar) + 1;
                     xChar = ChaineNom.Substring(0, xPos);
                     Index.Add(xChar);
                     ChaineNom = ChaineNom.Substring(xPos);
@@ -358,8 +357,8 @@ namespace ZenleNix
                     NewConfigFile.AppSettings.Settings.Add("Choix_Init_Cat", "Faux");
                 }
 
-                // After saving, the section is refreshed so later reads of
-                // ConfigurationManager.AppSettings see the new values in this process.
+                // After saving, Lit_Config reads the saved file, so it sees the new values in
+                // this process.
                 NewConfigFile.Save(ConfigurationSaveMode.Modified);
                 ConfigurationManager.RefreshSection("appSettings");
 
@@ -387,17 +386,16 @@ namespace ZenleNix
         }
 
         /// <summary>
-        /// Returns null when the key is absent, because the NameValueCollection indexer gives null.
-        /// Callers test for both null and "".
+        /// Reads the saved configuration, so a value written in this run is seen at once. Returns
+        /// null when the key is absent. Callers test for both null and "".
         /// </summary>
         private string Lit_Config(string element)
         {
             string ConfigValueVariable = "";
-            NameValueCollection appSettings1 = ConfigurationManager.AppSettings;
 
             try
             {
-                ConfigValueVariable = appSettings1[element];
+                ConfigValueVariable = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).AppSettings.Settings[element]?.Value;
             }
             catch (NullReferenceException)
             {
@@ -582,8 +580,8 @@ namespace ZenleNix
                     InitValidBtn.Enabled = false;
                 }
 
-                // Only the file name after the last backslash is shown.
-                NomCatalogue = openFileDialog1.FileName.Substring(openFileDialog1.FileName.LastIndexOf("\\") + 1);
+                // Only the file name is shown.
+                NomCatalogue = Path.GetFileName(openFileDialog1.FileName);
                 InitRepCat.Text = NomCatalogue;
 
                 // The full catalogue path is written to the settings at once, before validation.
@@ -644,8 +642,7 @@ namespace ZenleNix
                 bool ModifConfig = false;
                 // Paths are rebased onto the catalogue file's own folder. For example,
                 // "D:\Cat\ma.zcat" gives "D:\Cat".
-                int p = NomCSV.LastIndexOf("\\"); // Index
-                string cheminOrigine = NomCSV.Substring(0, p); // Nouveau chemin de base
+                string cheminOrigine = Path.GetDirectoryName(NomCSV); // Nouveau chemin de base
                 System.Console.WriteLine(cheminOrigine);
 
 
@@ -658,28 +655,25 @@ namespace ZenleNix
 
                 if (!System.IO.File.Exists(DataConfig["ActiveBdD"]))
                 {
-                    int p1 = DataConfig["ActiveBdD"].LastIndexOf("\\") + "\\".Length;
-                    string FichierTemp = DataConfig["ActiveBdD"].Substring(p1);
+                    string FichierTemp = Path.GetFileName(DataConfig["ActiveBdD"]);
                     System.Console.WriteLine(cheminOrigine+FichierTemp);
-                    DataConfig["ActiveBdD"] = cheminOrigine + "\\" + FichierTemp;
+                    DataConfig["ActiveBdD"] = Path.Combine(cheminOrigine, FichierTemp);
                     ModifConfig = true;
                 }
 
                 if (!System.IO.File.Exists(DataConfig["ActivePref"]))
                 {
-                    int p1 = DataConfig["ActivePref"].LastIndexOf("\\") + "\\".Length;
-                    string FichierTemp = DataConfig["ActivePref"].Substring(p1);
+                    string FichierTemp = Path.GetFileName(DataConfig["ActivePref"]);
                     System.Console.WriteLine(cheminOrigine+FichierTemp);
-                    DataConfig["ActivePref"] = cheminOrigine + "\\" + FichierTemp;
+                    DataConfig["ActivePref"] = Path.Combine(cheminOrigine, FichierTemp);
                     ModifConfig = true;
                 }
 
                 if (!System.IO.File.Exists(DataConfig["ActifCat"]))
                 {
-                    int p1 = DataConfig["ActifCat"].LastIndexOf("\\") + "\\".Length;
-                    string FichierTemp = DataConfig["ActifCat"].Substring(p1);
+                    string FichierTemp = Path.GetFileName(DataConfig["ActifCat"]);
                     System.Console.WriteLine(cheminOrigine + FichierTemp);
-                    DataConfig["ActifCat"] = cheminOrigine + "\\" + FichierTemp;
+                    DataConfig["ActifCat"] = Path.Combine(cheminOrigine, FichierTemp);
                     ModifConfig = true;
                 }
 
