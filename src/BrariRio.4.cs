@@ -4,8 +4,6 @@ using System.Collections.Generic;
 using System.Data.SQLite;
 using System.Drawing;
 using System.Windows.Forms;
-using ElberiaOrga;
-using ZenleNix.Extensions;
 #endregion
 
 namespace ZenleNix

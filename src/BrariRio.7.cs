@@ -7,11 +7,9 @@ using System.Windows.Forms;
 using System.IO;
 using System.IO.Compression;
 using JR.Utils.GUI.Forms;
-using JR.Utils.GUI.Menus;
 using System.Data.Common;
 using System.Data.SQLite;
 using System.Linq;
-using FastColoredTextBoxNS;
 using System.CodeDom.Compiler;
 using System.Diagnostics;
 

@@ -19,28 +19,12 @@ namespace ZenleNix
     public partial class BrariRio : Form
     {
 
-        private SQLiteDataAdapter itemsTableAdapter;
-        private SQLiteCommandBuilder builderItems;
-        private DataSet CSVDataSet;
-        private DataTable dtCSVItems;
-        private ComboBox ModifComboSerie;
 
         public static bool FlagSequence = false;
-        public static int PGValue = 0;
-        private Label Annee;
-        private Label Serie;
-        private Label Titre;
 
-        private SaveFileDialog saveFileDialog1;
-        private OpenFileDialog openFileDialog1;
 
-        private BackgroundWorker BackWorkerBdD;
-        private OpenFileDialog openFileDialog2;
-        private MruList MyMruList;
 
-        private SQLiteConnection connexion;
 
-        public frmWaitForm frmPgBar;
         #region Enregistrer_Cat_Sous
         private void Enregistrer_Cat_Sous()
         {

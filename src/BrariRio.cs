@@ -31,7 +31,6 @@ namespace ZenleNix
         public static System.Collections.Generic.SortedList<string, string> DataSetFiche;
         public static int CleCatalogue;
         public static bool FlagInTheDatabase;
-        public static bool FlagSequence;
         public static bool FlagModeSansImage;
 
 

@@ -1,0 +1,8 @@
+namespace CatDirectory
+{
+    public static class CatalogueAccess
+    {
+        public static void CreateDatabase() { }
+        public static void LoadDatabase() { }
+    }
+}
