@@ -386,14 +386,14 @@ namespace ZenleNix
         // Fonctions SQL intitialisation
         //-------------------------------------------------------------
 
-        static private SQLiteConnection CreateConnection()
+        static internal SQLiteConnection CreateConnection()
         {
         	
 			string currentDir = System.IO.Directory.GetCurrentDirectory();
 			// The database path is relative, so it resolves against the process working directory,
 			// not the executable folder; the currentDir value above is not used in it. Open
 			// failures are swallowed, so the returned connection is never null and may be closed.
-			SQLiteConnection sqlite_conn = new SQLiteConnection("Data Source=.\\artcollection.db; Version = 3");
+			SQLiteConnection sqlite_conn = new SQLiteConnection("Data Source=" + Path.Combine(".", "artcollection.db") + "; Version = 3");
             try {
                 sqlite_conn.Open();
             } catch (Exception) {
@@ -472,7 +472,7 @@ namespace ZenleNix
             itemsTableAdapter.Fill(artcollectionDataSet, dtItems.TableName);
         }
         
-        private static void CreateTable(SQLiteConnection connexion) {
+        internal static void CreateTable(SQLiteConnection connexion) {
         	
         	// création de la table items
 			try {
