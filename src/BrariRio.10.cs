@@ -41,13 +41,12 @@ namespace ZenleNix
             DialogResult result = openFileDialog2.ShowDialog();
             if (result == DialogResult.OK)
             {
-                // The file name is the text after the last backslash. IndexOf then finds its first
-                // occurrence in the full path. If the same text also appears earlier in a folder
+                // IndexOf finds the first occurrence of the file name in the full path. If the same text also appears earlier in a folder
                 // name, originalpath is cut at that earlier point.
-                string filename = openFileDialog2.FileName.Substring(openFileDialog2.FileName.LastIndexOf("\\") + 1);
+                string filename = Path.GetFileName(openFileDialog2.FileName);
                 int indexfile = openFileDialog2.FileName.IndexOf(filename);
                 string originalpath = openFileDialog2.FileName.Substring(0, indexfile);
-                string path = System.Windows.Forms.Application.LocalUserAppDataPath + "\\fichiers";
+                string path = Path.Combine(System.Windows.Forms.Application.LocalUserAppDataPath, "fichiers");
                 //for delete images
                 if (LogoImg.Image != null)
                 {

@@ -60,7 +60,7 @@ public partial class BrariRio : Form
             int xIndex;
             try{
                 string [] fileEntries = Directory.GetFiles(directory,"*.jpg");
-                TreeNode newNode = new TreeNode(directory.Substring(directory.LastIndexOf("\\")+1));
+                TreeNode newNode = new TreeNode(Path.GetFileName(directory));
                 //-- Tri des entrées
                 Array.Sort(fileEntries);
                                 
@@ -68,7 +68,7 @@ public partial class BrariRio : Form
                 foreach (string fileName in fileEntries){
                     PGValue++;
                     BackWorkerLoad.ReportProgress(PGValue);
-                    var file = fileName.Substring(fileName.LastIndexOf("\\")+1);  
+                    var file = Path.GetFileName(fileName);  
                     newNode.Nodes.Add(new TreeNode(file));}
                     
                 //-- Ajout au TreeView
@@ -393,7 +393,7 @@ private void ResumeWorker()
                 //-- Creation de la liste d'images sécurisée par une exception
                 string [] fileEntries = Directory.GetFiles(directory,"*.jpg");
 						    string [] folderEntries = Directory.GetDirectories(directory);
-						    TreeNode newNode = new TreeNode(directory.Substring(directory.LastIndexOf("\\")+1));
+						    TreeNode newNode = new TreeNode(Path.GetFileName(directory));
 				    
 				    //-- Tri des entrées
 				    Array.Sort(fileEntries);
@@ -471,7 +471,7 @@ private void ResumeWorker()
              
                 FileStream objFs = new FileStream(fileName, FileMode.Open);
                 
-                 aChe=fileName.Substring(fileName.LastIndexOf("\\")+1);
+                 aChe=Path.GetFileName(fileName);
              
              
             // Cancellation is checked once per file. When it stops, e.Cancel is set and the method
@@ -533,7 +533,7 @@ private bool ChargerImagelist(string directory, System.ComponentModel.Background
                 //-- Creation de la liste d'images sécurisée par une exception
                 string [] fileEntries = Directory.GetFiles(directory,"*.jpg");
 						    string [] folderEntries = Directory.GetDirectories(directory);
-						    TreeNode newNode = new TreeNode(directory.Substring(directory.LastIndexOf("\\")+1));
+						    TreeNode newNode = new TreeNode(Path.GetFileName(directory));
 				    
 				    //-- Tri des entrée
 				    Array.Sort(fileEntries);
@@ -548,7 +548,7 @@ private bool ChargerImagelist(string directory, System.ComponentModel.Background
              
                 FileStream objFs = new FileStream(fileName, FileMode.Open);
                 
-                 aChe=fileName.Substring(fileName.LastIndexOf("\\")+1);
+                 aChe=Path.GetFileName(fileName);
              
                 if(objFs.Length > 0 )
                 {    

@@ -61,10 +61,9 @@ namespace ZenleNix
     			ConfigForm form2 = new ConfigForm();
 				form2.ShowDialog();
 				try {
-    				NameValueCollection appSettings =ConfigurationManager.AppSettings;
-					// A missing PathCatalogue key makes the indexer return null, and ToString then
+					// A missing PathCatalogue key makes Lit_Config return null, and ToString then
 					// throws NullReferenceException, which ends the application.
-					cheminImages = appSettings["PathCatalogue"].ToString();
+					cheminImages = Lit_Config("PathCatalogue").ToString();
 				} catch (NullReferenceException ) {
 					String message = "Le répertoire de travail (répertoire des images) est requis.";
 					String caption = "Fermeture de ZenleNix";   						
@@ -153,15 +152,14 @@ namespace ZenleNix
         #region Fonctions d'initialisation
         
 		/// <summary>
-		/// Returns null when the key is absent, because the AppSettings indexer returns null rather
-		/// than throwing. Callers therefore test both "" and null.
+		/// Reads the saved configuration, so a value written in this run is seen at once. Returns
+		/// null when the key is absent. Callers therefore test both "" and null.
 		/// </summary>
 		private String Lit_Config(String element)
 		{
 		    String elementValue = "";
-    		NameValueCollection appSettings =ConfigurationManager.AppSettings;
 			try {
-				elementValue = appSettings[element];
+				elementValue = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).AppSettings.Settings[element]?.Value;
 			} catch (NullReferenceException ) {
 				return  elementValue; 	
 			}
@@ -169,8 +167,8 @@ namespace ZenleNix
   		}
   				
   		/// <summary>
-  		/// Remove then Add replaces the value under the key. RefreshSection makes the next
-  		/// Lit_Config read the saved value instead of the cached one. Any failure returns false and
+  		/// Remove then Add replaces the value under the key, and the next Lit_Config reads the
+  		/// saved value. Any failure returns false and
   		/// nothing is reported.
   		/// </summary>
   		private bool Ecrit_Config(String elementkey, String elementvalue)
@@ -358,10 +356,8 @@ namespace ZenleNix
     			Ecrit_Config("ActifCat", "Sans nom");
     			this.Text = "ZenleNix - " + cheminImages + "  --  Catalogue : "+ "Sans nom";
     		}else {
-    			// Only the file name after the last backslash is shown in the title. A name with
-    			// no backslash is kept whole, because LastIndexOf returns -1 and the substring
-    			// starts at 0.
-    			nom = nom.Substring(nom.LastIndexOf("\\") +1);
+    			// Only the file name is shown in the title.
+    			nom = Path.GetFileName(nom);
     			this.Text += " - " + cheminImages + "  --  Catalogue : "+ nom;
     		}
     		if (Lit_Config("DoitSauvegarder") == "Vrai") {
@@ -546,7 +542,7 @@ namespace ZenleNix
         		SQL_Charge_Dataset_Items (CleCatalogue);
 	      		GC.Collect();
         		try {
-        			String nomImage = arbreRepertoire.Nodes[0].Text + "\\" + Node_Select_text;
+        			String nomImage = Path.Combine(arbreRepertoire.Nodes[0].Text, Node_Select_text);
 					// The file is opened only to read its length. A zero-byte file is treated as
 					// an invalid image, and a missing file falls into the catch blocks below.
 					FileStream Fichier = new FileStream(nomImage, FileMode.Open);
@@ -571,7 +567,7 @@ namespace ZenleNix
 						Clear_Donnees_Fiche();
 						if (taille > 0) {
 							ImageValide = true;
-							nomImage = arbreRepertoire.Nodes[0].Text + "\\" + Node_Select_text;
+							nomImage = Path.Combine(arbreRepertoire.Nodes[0].Text, Node_Select_text);
 							Charger_Image( nomImage); 
 						    VignetteOeuvre.Visible = false;
 						    VignettePersonne.Visible = false;
@@ -640,7 +636,7 @@ namespace ZenleNix
 		    TabModif.Enabled = true;
             TabConsult.Enabled = true;
 			Affiche_Donnees_Fiche();
-           	String nomImage = arbreRepertoire.Nodes[0].Text + "\\" + TextMemoNode;
+           	String nomImage = Path.Combine(arbreRepertoire.Nodes[0].Text, TextMemoNode);
 			SuppFicheBtn.Visible = false;
 			Charger_Image( nomImage); 
 			Proportions_Deux_Images ();

@@ -86,7 +86,7 @@ namespace ZenleNix
 
                 System.GC.Collect(); // calme un peu la charge...
 
-                string file_fullpath = arbreRepertoire.Nodes[0].Text + "\\" + TextMemoNode;
+                string file_fullpath = Path.Combine(arbreRepertoire.Nodes[0].Text, TextMemoNode);
 
                 string imtaille ="";
                 
@@ -270,7 +270,7 @@ namespace ZenleNix
             proc.Arguments = "";
 
             // ReSharper disable once LocalizableElement
-            string file = arbreRepertoire.Nodes[0].Text + "\\" + TextMemoNode;
+            string file = Path.Combine(arbreRepertoire.Nodes[0].Text, TextMemoNode);
 
             proc.FileName = file;
             proc.WindowStyle = ProcessWindowStyle.Hidden;
@@ -884,11 +884,11 @@ namespace ZenleNix
             if (retour_dialogue ==  DialogResult.Yes )
             {
 
-                     string cheminorigine = arbreRepertoire.Nodes[0].Text + "\\" + TextMemoNode;
+                     string cheminorigine = Path.Combine(arbreRepertoire.Nodes[0].Text, TextMemoNode);
                      FileInfo f_in = new FileInfo(cheminorigine);
                      // The target is built from the configured catalogue root, not from the folder
                      // shown in the tree, so a rename can also move the file into that root.
-                     string fileout = racine + "\\" + nouveau;
+                     string fileout = Path.Combine(racine, nouveau);
 
 
                 //verif si le fichier d'origine existe encore
@@ -961,7 +961,7 @@ namespace ZenleNix
 
                                     }
 
-                                    nouveau = fileout.Substring(fileout.LastIndexOf("\\") + 1);
+                                    nouveau = Path.GetFileName(fileout);
 
                                     string leMessage3 = "Le nom de fichier existait déjà. \nVotre fichier a été renommé : \n\n" + nouveau ;
                                     string SMessage3 = "Enregistrement";  

@@ -342,7 +342,7 @@ namespace ZenleNix
             {
                 // Paths are built from the node text, so they point to real files only for nodes
                 // that were renamed in the loop above.
-                fichiers_Tmp.Add(path + "\\" + SearchTreeView.Nodes[0].Nodes[i].Text);
+                fichiers_Tmp.Add(Path.Combine(path, SearchTreeView.Nodes[0].Nodes[i].Text));
             }
 
             // On false, the loading is tried a second time. The result of that second try is not
@@ -588,9 +588,8 @@ namespace ZenleNix
                         string titreFiche = Lit_Config("ActifCat");
                         if (titreFiche != "" && titreFiche != null)
                         {
-                            // Only the part after the last backslash is shown as the catalogue
-                            // name.
-                            titreFiche = titreFiche.Substring(titreFiche.LastIndexOf("\\") + 1);
+                            // Only the file name is shown as the catalogue name.
+                            titreFiche = Path.GetFileName(titreFiche);
                             this.Text = "ZenleNix - " + pathCatalogue + "  --  Catalogue : " + titreFiche;
                         }
                         else
@@ -641,7 +640,7 @@ namespace ZenleNix
         {
             // A negative CleCatalogue means no current image, so nothing is read.
             if (CleCatalogue < 0) return;
-            string pathImage = arbreRepertoire.Nodes[0].Text + "\\" + TextMemoNode;// lis fichier
+            string pathImage = Path.Combine(arbreRepertoire.Nodes[0].Text, TextMemoNode);// lis fichier
             Image image = Image.FromFile(pathImage);
             Console.WriteLine("Width: " + image.Width + ", Height: " + image.Height);
             System.IO.FileInfo fInfo = new System.IO.FileInfo(pathImage);

@@ -232,9 +232,8 @@ namespace ZenleNix
 
             //Calcul des dimensions du fichier
             GC.Collect();
-            // The catalogue folder and the file name are joined with a backslash. The file must
-            // sit directly in PathCatalogue.
-            string ImageFile = PathCatalogue + @"\" + NomFichier;
+            // The file must sit directly in PathCatalogue.
+            string ImageFile = Path.Combine(PathCatalogue, NomFichier);
             try
             {
                 FileStream fs = new FileStream(ImageFile, FileMode.Open);
@@ -415,10 +414,10 @@ namespace ZenleNix
             #endregion DataLoading
 
             //Renommage effectif
-            string OldFichier = PathCatalogue + @"\" + AncienFic;
+            string OldFichier = Path.Combine(PathCatalogue, AncienFic);
             if (File.Exists(OldFichier))
             {
-                string NewFichier = PathCatalogue + @"\" + NouveauFic;
+                string NewFichier = Path.Combine(PathCatalogue, NouveauFic);
                 if (NewFichier != string.Empty)
                 {
                     try
@@ -971,7 +970,7 @@ namespace ZenleNix
                     {
                         CleCatalogue = ExtractNumRefCatalogue(ficName);
                         SQL_Charge_Dataset_Items(CleCatalogue);
-                        string FileName = arbreRepertoire.Nodes[0].Text + @"\" + ficName;
+                        string FileName = Path.Combine(arbreRepertoire.Nodes[0].Text, ficName);
                         // Assumes the record exists. An empty Items table makes Rows[0] throw.
                         int DimVtmp = int.Parse(artcollectionDataSet.Tables["Items"].Rows[0]["DimensionV"].ToString());
                         int DimHtmp = int.Parse(artcollectionDataSet.Tables["Items"].Rows[0]["DimensionH"].ToString());
@@ -1320,8 +1319,8 @@ namespace ZenleNix
                 string RepImages = Lit_Config("PathCatalogue");
 
                 string CatFile = Lit_Config("ActifCat");
-                // Only the file name after the last backslash goes into the window title.
-                CatFile = CatFile.Substring(CatFile.LastIndexOf("\\") + 1);
+                // Only the file name goes into the window title.
+                CatFile = Path.GetFileName(CatFile);
                 //Mise à jour du Titre de la fenêtre
                 this.Text = "ZenleNix - " + RepImages + "  --  Catalogue : " + CatFile + "";
 

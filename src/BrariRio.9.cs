@@ -77,14 +77,14 @@ namespace ZenleNix
 
                 bool resultInfo2 = Enr_Catalogue(DataPath, saveFileDialog1.FileName.ToString());
 
-                string LeFichier = saveFileDialog1.FileName.Substring(saveFileDialog1.FileName.LastIndexOf("\\") + 1);
+                string LeFichier = Path.GetFileName(saveFileDialog1.FileName);
 
                 posExtension = saveFileDialog1.FileName.IndexOf(LeFichier);
                 string cleanpath = saveFileDialog1.FileName.Substring(0, posExtension);
 
                 posExtension = saveFileDialog1.FileName.IndexOf(".zcat") + ".zcat".Length;
                 NomFichier = saveFileDialog1.FileName.Substring(0, posExtension - ".zcat".Length);
-                NomFichier = NomFichier.Substring(NomFichier.LastIndexOf("\\") + 1);
+                NomFichier = Path.GetFileName(NomFichier);
                 List<string> cleanlist = new List<string>();
                 // Earlier .zpref and .zdb files whose names contain the catalogue's base name are
                 // offered for deletion, keeping only the pair just written. The test is a
@@ -115,7 +115,7 @@ namespace ZenleNix
                     string info2 = "";
                     foreach (string entry in cleanlist)
                     {
-                        info2 = info2 + entry.Substring(entry.LastIndexOf("\\") + 1) + "\n";
+                        info2 = info2 + Path.GetFileName(entry) + "\n";
                     }
 
                     string result2str = "Il existe un ou plusieurs fichiers orphelins auparavant liés au catalogue '" + NomFichier + ".zcat' dans ce répertoire. \n\n" + "Voulez-vous les supprimer ? : \n\n" + info2;
@@ -144,7 +144,7 @@ namespace ZenleNix
             Ecrit_Config("DoitSauvegarder", "Faux");
             string PathCat = Lit_Config("PathCatalogue");
             string ActifCat = Lit_Config("ActifCat");
-            ActifCat = ActifCat.Substring(ActifCat.LastIndexOf("\\") + 1);
+            ActifCat = Path.GetFileName(ActifCat);
             this.Text = "ZenleNix - " + PathCat + "  --  Catalogue : " + ActifCat;
         }
 
@@ -252,7 +252,7 @@ namespace ZenleNix
 
             if (!File.Exists(NomFichier))
             {
-                string nomFich = NomFichier.Substring(NomFichier.LastIndexOf("\\") + 1);
+                string nomFich = Path.GetFileName(NomFichier);
                 string message = "Le catalogue '" + nomFich + "' est introuvable. \n Voulez-vous supprimer ce catalogue de la liste des catalogue récents ? ";
                 string caption = "Fichier inaccessible";
 
@@ -296,7 +296,7 @@ namespace ZenleNix
                 }
                 PathCatalogue = Lit_Config("PathCatalogue");
                 ActifCat = Lit_Config("ActifCat");
-                ActifCat = ActifCat.Substring(ActifCat.LastIndexOf("\\") + 1);
+                ActifCat = Path.GetFileName(ActifCat);
                 this.Text = "ZenleNix - " + PathCatalogue + "  --  Catalogue : " + ActifCat;
                 Ecrit_Config("DoitSauvegarder", "Faux");
 
@@ -350,7 +350,7 @@ namespace ZenleNix
                 Execute_Ouvre_Catalogue(DataPath);
                 string PathCat = Lit_Config("PathCatalogue");
                 ActifCat = Lit_Config("ActifCat");
-                ActifCat = ActifCat.Substring(ActifCat.LastIndexOf("\\") + 1);
+                ActifCat = Path.GetFileName(ActifCat);
                 this.Text = "ZenleNix - " + PathCat + "  --  Catalogue : " + ActifCat;
                 Ecrit_Config("DoitSauvegarder", "Faux");
             }
@@ -705,8 +705,7 @@ namespace ZenleNix
                 bool DataPathUpdated = false;
                 // The folder holding the catalogue file, without a trailing separator; e.g.
                 // "D:\Art\cat.zcat" gives "D:\Art".
-                int posExtension = NomCSV.LastIndexOf("\\"); ;
-                string cleanpath = NomCSV.Substring(0, posExtension);
+                string cleanpath = Path.GetDirectoryName(NomCSV);
                 Console.WriteLine(cleanpath);
                 // scan for umodified path : if true, path are built from data in zcat file
                 if (!Directory.Exists(DataContent["PathCatalogue"]))
@@ -716,26 +715,23 @@ namespace ZenleNix
                 }
                 if (!File.Exists(DataContent["ActiveBdD"]))
                 {
-                    posExtension = DataContent["ActiveBdD"].LastIndexOf("\\") + "\\".Length;
-                    string cleanfile = DataContent["ActiveBdD"].Substring(posExtension);
+                    string cleanfile = Path.GetFileName(DataContent["ActiveBdD"]);
                     Console.WriteLine(cleanpath + cleanfile);
-                    DataContent["ActiveBdD"] = cleanpath + "\\" + cleanfile;
+                    DataContent["ActiveBdD"] = Path.Combine(cleanpath, cleanfile);
                     DataPathUpdated = true;
                 }
                 if (!File.Exists(DataContent["ActivePref"]))
                 {
-                    posExtension = DataContent["ActivePref"].LastIndexOf("\\") + "\\".Length;
-                    string cleanfile = DataContent["ActivePref"].Substring(posExtension);
+                    string cleanfile = Path.GetFileName(DataContent["ActivePref"]);
                     Console.WriteLine(cleanpath + cleanfile);
-                    DataContent["ActivePref"] = cleanpath + "\\" + cleanfile;
+                    DataContent["ActivePref"] = Path.Combine(cleanpath, cleanfile);
                     DataPathUpdated = true;
                 }
                 if (!File.Exists(DataContent["ActifCat"]))
                 {
-                    posExtension = DataContent["ActifCat"].LastIndexOf("\\") + "\\".Length;
-                    string cleanfile = DataContent["ActifCat"].Substring(posExtension);
+                    string cleanfile = Path.GetFileName(DataContent["ActifCat"]);
                     Console.WriteLine(cleanpath + cleanfile);
-                    DataContent["ActifCat"] = cleanpath + "\\" + cleanfile;
+                    DataContent["ActifCat"] = Path.Combine(cleanpath, cleanfile);
                     DataPathUpdated = true;
                 }
                 // The catalogue file is rewritten only when at least one path was rebuilt, so the
@@ -1084,7 +1080,7 @@ namespace ZenleNix
         private void Copy_Fic_BdD() 
             {
             
-            string file = openFileDialog2.FileName.Substring(openFileDialog2.FileName.LastIndexOf("\\") + 1);
+            string file = Path.GetFileName(openFileDialog2.FileName);
             int posCut = openFileDialog2.FileName.IndexOf(file);
             string cleanpath = openFileDialog2.FileName.Substring(0, posCut);
             string BggPath = Application.StartupPath;
