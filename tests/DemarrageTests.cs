@@ -1,0 +1,25 @@
+using System.Windows.Forms;
+using Xunit;
+
+namespace ZenleNix.Tests
+{
+    public class DemarrageTests
+    {
+        [Fact]
+        public void Le_Demarrage_Charge_L_Arbre_Et_Les_Fiches()
+        {
+            string images = Fenetre.Preparer("000001_Vase.jpg", "000002_Pot.jpg");
+            Fenetre.Sql("INSERT INTO Items (REF, Titre) VALUES (@p0, @p1)", 1, "Vase");
+            using (BrariRio f = Fenetre.Ouvrir())
+            {
+                TreeView arbre = Outils.Champ<TreeView>(f, "arbreRepertoire");
+                Assert.Equal(images, arbre.Nodes[0].Text);
+                Assert.Equal(new[] { "000001_Vase.jpg", "000002_Pot.jpg" }, new[] { arbre.Nodes[0].Nodes[0].Text, arbre.Nodes[0].Nodes[1].Text });
+                Assert.Equal("000001", arbre.Nodes[0].Nodes[0].Tag);
+                Assert.Equal(0, arbre.Nodes[0].Nodes[0].ImageIndex);
+                Assert.Equal("2 élément(s)", Outils.Champ<Label>(f, "CountLabel").Text);
+                Assert.Equal(2, Outils.Champ<ListView>(f, "ImagesView").Items.Count);
+            }
+        }
+    }
+}
