@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
@@ -47,6 +48,39 @@ namespace ZenleNix
         /// Renvoie la couleur choisi venant du form
         /// </summary>
         public Color ChoixColor { get; set; }
+
+        /// <summary>
+        /// La couleur de chaque nom de la palette : le clic d'un bouton et l'affichage d'une couleur
+        /// enregistrée dans une fiche lisent cette seule table.
+        /// </summary>
+        public static readonly Dictionary<string, Color> Couleurs = new Dictionary<string, Color>
+        {
+            { "Rose", Color.Pink },
+            { "Magenta", Color.Magenta },
+            { "Violet", Color.DarkViolet },
+            { "Pourpre", Color.Purple },
+            { "Jaune", Color.Yellow },
+            { "Orange", Color.Orange },
+            { "Rouge", Color.Red },
+            { "Marron", Color.Brown },
+            { "Blanc", Color.White },
+            { "Gris clair", Color.LightGray },
+            { "Gris", Color.DimGray },
+            { "Noir", Color.Black },
+            { "Vert clair", Color.PaleGreen },
+            { "Vert citron", Color.Lime },
+            { "Vert olive", Color.OliveDrab },
+            { "Vert", Color.Green },
+            { "Azure", Color.Azure },
+            { "Bleu clair", Color.LightBlue },
+            { "Bleu canard", Color.DodgerBlue },
+            { "Bleu", Color.Blue },
+            { "Blanc cassé", Color.OldLace },
+            { "Rouge orangé", Color.Tomato },
+            { "Vert jaune", Color.GreenYellow },
+            { "Beige", Color.PaleGoldenrod },
+            { "Bleu vert", Color.CadetBlue },
+        };
 
         /// <summary>
         /// Form du selecteur de couleur en mode popup
@@ -102,109 +136,84 @@ namespace ZenleNix
 
             Console.WriteLine(whichBtn.ToString());
 
-            // Each case must keep its Color in step with the matching button's BackColor and its
-            // text in step with the tooltip in Bouton_MouseEnter, since the three lists are
-            // maintained by hand.
+            // Each case must keep its text in step with a name of Couleurs (whose Color matches the
+            // button's BackColor) and with the tooltip in Bouton_MouseEnter, since the three lists
+            // are maintained by hand.
             switch (whichBtn)
             {
                 case "RoseBtn":
-                    this.ChoixColor = Color.Pink;
                     _selecteText = "Rose";
                     break;
                 case "MagentaBtn":
-                    this.ChoixColor = Color.Magenta;
                     _selecteText = "Magenta";
                     break;
                 case "VioletBtn":
-                    this.ChoixColor = Color.DarkViolet;
                     _selecteText = "Violet";
                     break;
                 case "PourpreBtn":
-                    this.ChoixColor = Color.Purple;
                     _selecteText = "Pourpre";
                     break;
                 case "JauneBtn":
-                    this.ChoixColor = Color.Yellow;
                     _selecteText = "Jaune";
                     break;
                 case "OrangeBtn":
-                    this.ChoixColor = Color.Orange;
                     _selecteText = "Orange";
                     break;
                 case "RougeBtn":
-                    this.ChoixColor = Color.Red;
                     _selecteText = "Rouge";
                     break;
                 case "MarronBtn":
-                    this.ChoixColor = Color.Brown;
                     _selecteText = "Marron";
                     break;
                 case "BlancBtn":
-                    this.ChoixColor = Color.White;
                     _selecteText = "Blanc";
                     break;
                 case "GrisClairBtn":
-                    this.ChoixColor = Color.LightGray;
                     _selecteText = "Gris clair";
                     break;
                 case "GrisBtn":
-                    this.ChoixColor = Color.DimGray;
                     _selecteText = "Gris";
                     break;
                 case "NoirBtn":
-                    this.ChoixColor = Color.Black;
                     _selecteText = "Noir";
                     break;
                 case "VertClairBtn":
-                    this.ChoixColor = Color.PaleGreen;
                     _selecteText = "Vert clair";
                     break;
                 case "VertCitronBtn":
-                    this.ChoixColor = Color.Lime;
                     _selecteText = "Vert citron";
                     break;
                 case "VertOliveBtn":
-                    this.ChoixColor = Color.OliveDrab;
                     _selecteText = "Vert olive";
                     break;
                 case "VertBtn":
-                    this.ChoixColor = Color.Green;
                     _selecteText = "Vert";
                     break;
                 case "AzureBtn":
-                    this.ChoixColor = Color.Azure;
                     _selecteText = "Azure";
                     break;
                 case "BleuClairBtn":
-                    this.ChoixColor = Color.LightBlue;
                     _selecteText = "Bleu clair";
                     break;
                 case "BleuCanardBtn":
-                    this.ChoixColor = Color.DodgerBlue;
                     _selecteText = "Bleu canard";
                     break;
                 case "BleuBtn":
-                    this.ChoixColor = Color.Blue;
                     _selecteText = "Bleu";
                     break;
                 case "BlancCasseBtn":
-                    this.ChoixColor = Color.OldLace;
                     _selecteText = "Blanc cassé";
                     break;
                 case "RougeOrangeBtn":
-                    this.ChoixColor = Color.Tomato;
                     _selecteText = "Rouge orangé";
                     break;
                 case "VertJauneBtn":
-                    this.ChoixColor = Color.GreenYellow;
                     _selecteText = "Vert jaune";
                     break;
                 case "BeigeBtn":
-                    this.ChoixColor = Color.PaleGoldenrod;
                     _selecteText = "Beige";
                     break;
                 case "BleuVertBtn":
-                    this.ChoixColor = Color.CadetBlue;
                     _selecteText = "Bleu vert";
                     break;
                 // Cancel leaves ChoixColor untouched and only clears the name.
@@ -212,6 +221,7 @@ namespace ZenleNix
                     _selecteText = "";
                     break;
             }
+            if (_selecteText != "") this.ChoixColor = Couleurs[_selecteText];
             // SelectedText is the only reliable cancel signal: on cancel it is empty while
             // ChoixColor keeps whatever value it had before, which is Color.Empty on a fresh form.
             this.SelectedText = _selecteText;

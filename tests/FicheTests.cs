@@ -1,0 +1,109 @@
+using System;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace ZenleNix.Tests
+{
+    public class FicheTests
+    {
+        /// <summary>Sélectionne les fichiers dans l'arbre, comme un clic (puis Ctrl+clic).</summary>
+        static void Choisir(BrariRio f, params int[] fichiers)
+        {
+            CodersLab.Windows.Controls.TreeView arbre = Outils.Champ<CodersLab.Windows.Controls.TreeView>(f, "arbreRepertoire");
+            arbre.SelectedNodes.Clear();
+            foreach (int i in fichiers) arbre.SelectedNodes.Add(arbre.Nodes[0].Nodes[i]);
+        }
+
+        static string Texte(BrariRio f, string champ)
+        {
+            return Outils.Champ<Control>(f, champ).Text;
+        }
+
+        /// <summary>SelectedItems reste vide sous Mono tant que la vue n'a pas été affichée.</summary>
+        static string[] Vignettes_Choisies(BrariRio f)
+        {
+            return Outils.Champ<ListView>(f, "ImagesView").Items.Cast<ListViewItem>().Where(x => x.Selected).Select(x => x.ImageKey).ToArray();
+        }
+
+        [Fact]
+        public void Une_Fiche_Enregistree_S_Affiche_Dans_Les_Deux_Onglets()
+        {
+            Fenetre.Preparer("000001_Vase.jpg");
+            Fenetre.Ecrit_Config("SerieComboList", "Paysages,Portraits");
+            Fenetre.Sql("INSERT INTO Items (REF, Titre, Serie, Annee, Tag1, Couleur1, DimensionV, DimensionH) VALUES (1, 'Vase', 'portraits', 2020, 'bleu', 'Rouge', 50, 70)");
+            using (BrariRio f = Fenetre.Ouvrir())
+            {
+                Choisir(f, 0);
+                Assert.Equal(new[] { "000001", "Vase", "portraits", "2020", "bleu", "Rouge", "50", "70" },
+                    new[] { "RefTxt", "Titre", "Serie", "Annee", "Tag1Txt", "Couleur1Txt", "DimVLabel", "DimHLabel2" }.Select(c => Texte(f, c)));
+                Assert.Equal(Color.Red, Outils.Champ<PictureBox>(f, "IconeCouleur1").BackColor);
+                Assert.Equal(new[] { "000001", "Vase", "2020", "bleu", "Rouge", "50", "70" },
+                    new[] { "ModifRefTxt", "ModifTitre", "ModifAnnee", "ModifTag1Txt", "ModifCouleur1Txt", "ModifDimV", "ModifDimH" }.Select(c => Texte(f, c)));
+                Assert.Equal("Portraits", Outils.Champ<ComboBox>(f, "ModifComboSerie").SelectedItem);
+                Assert.Equal(Color.Red, Outils.Champ<PictureBox>(f, "Couleur1Btn").BackColor);
+                Assert.True(Outils.Champ<PictureBox>(f, "VignetteOeuvre").Visible);
+            }
+        }
+
+        [Fact]
+        public void Un_Numero_Sans_Fiche_Donne_Une_Fiche_Vide()
+        {
+            Fenetre.Preparer("000042_Pot.jpg");
+            using (BrariRio f = Fenetre.Ouvrir())
+            {
+                Choisir(f, 0);
+                Assert.Equal(17, BrariRio.DataSetFiche.Count);
+                Assert.All(BrariRio.DataSetFiche.Values, Assert.Null);
+                Assert.Equal("000042", Texte(f, "ModifRefTxt"));
+                Assert.Equal(new[] { "", "", "", "" }, new[] { "Titre", "ModifTitre", "ModifAnnee", "ModifCouleur1Txt" }.Select(c => Texte(f, c)));
+                Assert.False(Outils.Champ<PictureBox>(f, "CheckPictureModif").Visible);
+                Assert.True(Outils.Champ<TabPage>(f, "TabModif").Enabled);
+            }
+        }
+
+        [Fact]
+        public void La_Couleur_Choisie_Est_Enregistree()
+        {
+            Fenetre.Preparer("000001_Vase.jpg");
+            Fenetre.Sql("INSERT INTO Items (REF, Titre) VALUES (1, 'Vase')");
+            using (BrariRio f = Fenetre.Ouvrir())
+            {
+                Choisir(f, 0);
+                PictureBox icone = Outils.Champ<PictureBox>(f, "Couleur1Btn");
+                Outils.Plus_Tard(() => Outils.Champ<Button>(Application.OpenForms.OfType<Palette_Form>().First(), "BleuBtn").PerformClick());
+                Outils.Appel(f, "Choix_Couleurs_Btn", icone, EventArgs.Empty);
+                Assert.Equal("Bleu", Texte(f, "ModifCouleur1Txt"));
+                Assert.Equal(Color.Blue, icone.BackColor);
+
+                // La confirmation de l'enregistrement est une boîte modale
+                Outils.Plus_Tard(() => Application.OpenForms.Cast<Form>().First(x => x != f && x.Visible).Close());
+                Outils.Appel(f, "EnregistrementFiche");
+                Assert.Equal("Bleu", Fenetre.Sql("SELECT Couleur1 FROM Items WHERE REF = 1"));
+            }
+        }
+
+        [Fact]
+        public void Plusieurs_Fichiers_Activent_Les_Traitements_Par_Lot()
+        {
+            Fenetre.Preparer("000001_Vase.jpg", "000002_Pot.jpg");
+            using (BrariRio f = Fenetre.Ouvrir())
+            {
+                // Comme après un Ctrl+clic : vignettes et icônes suivent l'arbre
+                Choisir(f, 0, 1);
+                Outils.Appel(f, "Select_Items_IMAGES_TreeView");
+                Outils.Appel(f, "arbreRepertoire_Icones_Multiselect");
+                Assert.True(Outils.Champ<PictureBox>(f, "Icon_Crea").Enabled);
+                Assert.True(Outils.Champ<Label>(f, "CountSelectLabel").Visible);
+                Assert.Equal(new[] { "000001_Vase.jpg", "000002_Pot.jpg" }, Vignettes_Choisies(f));
+
+                Choisir(f, 1);
+                Outils.Appel(f, "arbreRepertoire_Icones_Multiselect");
+                Assert.False(Outils.Champ<PictureBox>(f, "Icon_Crea").Enabled);
+                Assert.False(Outils.Champ<Label>(f, "CountSelectLabel").Visible);
+                Assert.Equal(new[] { "000002_Pot.jpg" }, Vignettes_Choisies(f));
+            }
+        }
+    }
+}
