@@ -213,8 +213,10 @@ namespace ZenleNix
 
         private void SearchImagesView_MouseUp(object sender, MouseEventArgs e)
         {
+            FlagSequence = true;
             SearchTreeView.SelectedNodes.Clear();
             foreach (int i in SearchImagesView.SelectedIndices) SearchTreeView.SelectedNodes.Add(SearchTreeView.Nodes[0].Nodes[i]);
+            FlagSequence = false;
             ListViewItem item = SearchImagesView.GetItemAt(e.X, e.Y);
             if (item == null) return;
             SearchHoverIndex = item.Index;

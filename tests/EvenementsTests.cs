@@ -1,8 +1,4 @@
 using System;
-using System.Configuration;
-using System.Data.SQLite;
-using System.Drawing;
-using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -12,51 +8,18 @@ namespace ZenleNix.Tests
 {
     public class EvenementsTests
     {
-        /// <summary>xunit copie System.Data.SQLite.dll ailleurs : sa bibliothèque native doit l'y suivre.</summary>
-        static EvenementsTests()
+        /// <summary>Ouvre la fenêtre sur ces images ; fiches : REF puis titre, par paires.</summary>
+        static BrariRio Ouvrir(string[] images, params object[] fiches)
         {
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SQLite.Interop.dll"),
-                Path.Combine(Path.GetDirectoryName(typeof(SQLiteConnection).Assembly.Location), "SQLite.Interop.dll"), true);
-        }
-
-        /// <summary>Ouvre la fenêtre sur un dossier neuf qui tient les images et la base ;
-        /// fiches : REF puis titre, par paires.</summary>
-        static BrariRio Fenetre(string[] images, params object[] fiches)
-        {
-            string d = Path.Combine(Path.GetTempPath(), "zn" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(d);
-            Directory.SetCurrentDirectory(d);
-            foreach (string nom in images)
-                using (Bitmap b = new Bitmap(60, 40)) b.Save(Path.Combine(d, nom), ImageFormat.Jpeg);
-            CatDirectory.CatalogueAccess.CreateDatabase();
+            Fenetre.Preparer(images);
             for (int i = 0; i < fiches.Length; i += 2)
-                Sql("INSERT INTO Items (REF, Titre, Annee, DimensionV, DimensionH) VALUES (@p0, @p1, 0, 0, 0)", fiches[i], fiches[i + 1]);
-            Configuration c = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
-            foreach (string[] r in new[] { new[] { "PathCatalogue", d }, new[] { "NomAuteur", "Auteur" }, new[] { "FichierList", "Titre" },
-                new[] { "ConfigValidated", "Vrai" }, new[] { "Choix_Init_Cat", "Faux" } })
-            {
-                c.AppSettings.Settings.Remove(r[0]);
-                c.AppSettings.Settings.Add(r[0], r[1]);
-            }
-            c.Save(ConfigurationSaveMode.Modified);
-            BrariRio f = new BrariRio();
-            f.Show();
-            Attendre(() => !f.BackWorkerImage.IsBusy);
-            return f;
+                Fenetre.Sql("INSERT INTO Items (REF, Titre, Annee, DimensionV, DimensionH) VALUES (@p0, @p1, 0, 0, 0)", fiches[i], fiches[i + 1]);
+            Fenetre.Ecrit_Config("FichierList", "Titre");
+            Fenetre.Ecrit_Config("ConfigValidated", "Vrai");
+            return Fenetre.Ouvrir();
         }
 
-        static object Sql(string requete, params object[] valeurs)
-        {
-            using (SQLiteConnection c = new SQLiteConnection("Data Source=artcollection.db"))
-            using (SQLiteCommand cmd = new SQLiteCommand(requete, c))
-            {
-                c.Open();
-                for (int i = 0; i < valeurs.Length; i++) cmd.Parameters.AddWithValue("@p" + i, valeurs[i]);
-                return cmd.ExecuteScalar();
-            }
-        }
-
-        static void Attendre(Func<bool> condition)
+        static void Jusqu_A(Func<bool> condition)
         {
             DateTime fin = DateTime.Now.AddSeconds(10);
             while (!condition() && DateTime.Now < fin) Application.DoEvents();
@@ -77,87 +40,88 @@ namespace ZenleNix.Tests
             t.Start();
         }
 
-        static CodersLab.Windows.Controls.TreeView Arbre(BrariRio f)
+        static TreeNode Racine(BrariRio f)
         {
-            return Outils.Champ<CodersLab.Windows.Controls.TreeView>(f, "arbreRepertoire");
+            return Outils.Champ<TreeView>(f, "arbreRepertoire").Nodes[0];
         }
 
+        /// <summary>Clic sur le premier fichier puis Ctrl+clic sur les suivants.</summary>
         static void Selectionne(BrariRio f, params int[] index)
         {
-            TreeNode racine = Arbre(f).Nodes[0];
-            Outils.Appel(f, "ArbreRepertoire_Selection", racine.Nodes[index[0]].Text, index[0]);
-            foreach (int i in index) Arbre(f).SelectedNodes.Add(racine.Nodes[i]);
+            CodersLab.Windows.Controls.TreeView arbre = Outils.Champ<CodersLab.Windows.Controls.TreeView>(f, "arbreRepertoire");
+            arbre.SelectedNodes.Clear();
+            foreach (int i in index) arbre.SelectedNodes.Add(Racine(f).Nodes[i]);
         }
 
         [Fact]
         public void Enregistrer_Ecrit_Le_Titre_Modifie()
         {
-            using (BrariRio f = Fenetre(new[] { "000001_Vase.jpg" }, 1, "Vase"))
+            using (BrariRio f = Ouvrir(new[] { "000001_Vase.jpg" }, 1, "Vase"))
             {
                 Selectionne(f, 0);
                 Outils.Champ<TextBox>(f, "ModifTitre").Text = "Amphore";
                 Repondre("OK");
                 Outils.Appel(f, "EnregistrerBouton_Click", f, EventArgs.Empty);
-                Assert.Equal("Amphore", Sql("SELECT Titre FROM Items WHERE REF = 1"));
+                Assert.Equal("Amphore", Fenetre.Sql("SELECT Titre FROM Items WHERE REF = 1"));
             }
         }
 
         [Fact]
         public void Supprimer_La_Fiche_D_Un_Fichier_Manquant()
         {
-            using (BrariRio f = Fenetre(new[] { "000001_Vase.jpg" }, 1, "Vase", 2, "Perdu"))
+            using (BrariRio f = Ouvrir(new[] { "000001_Vase.jpg" }, 1, "Vase", 2, "Perdu"))
             {
-                Assert.Equal("000002_Perdu", Arbre(f).Nodes[0].Nodes[1].Text);
+                Assert.Equal("000002_Perdu", Racine(f).Nodes[1].Text);
                 Selectionne(f, 1);
                 Assert.True(Outils.Champ<Button>(f, "SuppFicheBtn").Visible);
                 Repondre("Yes");
                 Outils.Appel(f, "SuppFicheBtn_Click", f, EventArgs.Empty);
-                Assert.Equal(0L, Sql("SELECT COUNT(*) FROM Items WHERE REF = 2"));
-                Assert.Equal(new[] { "000001_Vase.jpg" }, Arbre(f).Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
+                Assert.Equal(0L, Fenetre.Sql("SELECT COUNT(*) FROM Items WHERE REF = 2"));
+                Assert.Equal(new[] { "000001_Vase.jpg" }, Racine(f).Nodes.Cast<TreeNode>().Select(n => n.Text));
             }
         }
 
         [Fact]
         public void Creation_Cree_Les_Fiches_Des_Fichiers_Selectionnes()
         {
-            using (BrariRio f = Fenetre(new[] { "000001_Vase.jpg", "000002_Pot.jpg" }))
+            using (BrariRio f = Ouvrir(new[] { "000001_Vase.jpg", "000002_Pot.jpg" }))
             {
                 Selectionne(f, 0, 1);
                 Outils.Appel(f, "créationDeFichesToolStripMenuItem_Click", f, EventArgs.Empty);
-                Assert.Equal("Vase", Sql("SELECT Titre FROM Items WHERE REF = 1"));
-                Assert.Equal("Pot", Sql("SELECT Titre FROM Items WHERE REF = 2"));
+                Assert.Equal("Vase", Fenetre.Sql("SELECT Titre FROM Items WHERE REF = 1"));
+                Assert.Equal("Pot", Fenetre.Sql("SELECT Titre FROM Items WHERE REF = 2"));
             }
         }
 
         [Fact]
         public void Renommage_Renomme_Les_Fichiers_Selon_FichierList()
         {
-            using (BrariRio f = Fenetre(new[] { "000001_Vase.jpg", "000002_Pot.jpg" }, 1, "Amphore", 2, "Jarre"))
+            using (BrariRio f = Ouvrir(new[] { "000001_Vase.jpg", "000002_Pot.jpg" }, 1, "Amphore", 2, "Jarre"))
             {
                 Selectionne(f, 0, 1);
                 Repondre("Yes");
                 Outils.Appel(f, "RenommageAutomatiqueToolStripMenuItem_Click", f, EventArgs.Empty);
                 Assert.Equal(new[] { "000001_Amphore.jpg", "000002_Jarre.jpg" },
-                    Directory.GetFiles(".", "*.jpg").Select(Path.GetFileName).OrderBy(n => n));
+                    Directory.GetFiles(Racine(f).Text).Select(Path.GetFileName).OrderBy(n => n));
             }
         }
 
         [Fact]
         public void Clic_Epingle_Le_Tag_Et_Double_Clic_Le_Retire()
         {
-            using (BrariRio f = Fenetre(new string[0]))
+            using (BrariRio f = Ouvrir(new string[0]))
             {
                 Label label = Outils.Champ<Label>(f, "ModifTag1Label");
                 Timer timer = Outils.Champ<Timer>(f, "doubleClickTimer1");
                 Outils.Champ<TextBox>(f, "ModifTag1Txt").Text = "Bleu";
                 Outils.Appel(f, "ModifTag1Label_MouseDown", label, null);
-                Attendre(() => !timer.Enabled);
+                Jusqu_A(() => !timer.Enabled);
                 Assert.Equal("Bleu", label.Tag);
                 Assert.True(label.Font.Bold);
 
                 Outils.Appel(f, "ModifTag1Label_MouseDown", label, null);
                 Outils.Appel(f, "ModifTag1Label_MouseDown", label, null);
-                Attendre(() => !timer.Enabled);
+                Jusqu_A(() => !timer.Enabled);
                 Assert.Null(label.Tag);
                 Assert.False(label.Font.Bold);
             }
