@@ -1,0 +1,130 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace ZenleNix.Tests
+{
+    public class EvenementsTests
+    {
+        /// <summary>Ouvre la fenêtre sur ces images ; fiches : REF puis titre, par paires.</summary>
+        static BrariRio Ouvrir(string[] images, params object[] fiches)
+        {
+            Fenetre.Preparer(images);
+            for (int i = 0; i < fiches.Length; i += 2)
+                Fenetre.Sql("INSERT INTO Items (REF, Titre, Annee, DimensionV, DimensionH) VALUES (@p0, @p1, 0, 0, 0)", fiches[i], fiches[i + 1]);
+            Fenetre.Ecrit_Config("FichierList", "Titre");
+            Fenetre.Ecrit_Config("ConfigValidated", "Vrai");
+            return Fenetre.Ouvrir();
+        }
+
+        static void Jusqu_A(Func<bool> condition)
+        {
+            DateTime fin = DateTime.Now.AddSeconds(10);
+            while (!condition() && DateTime.Now < fin) Application.DoEvents();
+        }
+
+        /// <summary>Clique le bouton de ce texte dans la prochaine boîte de message.</summary>
+        static void Repondre(string bouton)
+        {
+            Timer t = new Timer { Interval = 100 };
+            t.Tick += (s, e) =>
+            {
+                Form boite = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.GetType().Name == "MessageBoxForm");
+                if (boite == null) return;
+                t.Stop();
+                t.Dispose();
+                boite.Controls.OfType<Button>().First(b => b.Text == bouton).PerformClick();
+            };
+            t.Start();
+        }
+
+        static TreeNode Racine(BrariRio f)
+        {
+            return Outils.Champ<TreeView>(f, "arbreRepertoire").Nodes[0];
+        }
+
+        /// <summary>Clic sur le premier fichier puis Ctrl+clic sur les suivants.</summary>
+        static void Selectionne(BrariRio f, params int[] index)
+        {
+            CodersLab.Windows.Controls.TreeView arbre = Outils.Champ<CodersLab.Windows.Controls.TreeView>(f, "arbreRepertoire");
+            arbre.SelectedNodes.Clear();
+            foreach (int i in index) arbre.SelectedNodes.Add(Racine(f).Nodes[i]);
+        }
+
+        [Fact]
+        public void Enregistrer_Ecrit_Le_Titre_Modifie()
+        {
+            using (BrariRio f = Ouvrir(new[] { "000001_Vase.jpg" }, 1, "Vase"))
+            {
+                Selectionne(f, 0);
+                Outils.Champ<TextBox>(f, "ModifTitre").Text = "Amphore";
+                Repondre("OK");
+                Outils.Appel(f, "EnregistrerBouton_Click", f, EventArgs.Empty);
+                Assert.Equal("Amphore", Fenetre.Sql("SELECT Titre FROM Items WHERE REF = 1"));
+            }
+        }
+
+        [Fact]
+        public void Supprimer_La_Fiche_D_Un_Fichier_Manquant()
+        {
+            using (BrariRio f = Ouvrir(new[] { "000001_Vase.jpg" }, 1, "Vase", 2, "Perdu"))
+            {
+                Assert.Equal("000002_Perdu", Racine(f).Nodes[1].Text);
+                Selectionne(f, 1);
+                Assert.True(Outils.Champ<Button>(f, "SuppFicheBtn").Visible);
+                Repondre("Yes");
+                Outils.Appel(f, "SuppFicheBtn_Click", f, EventArgs.Empty);
+                Assert.Equal(0L, Fenetre.Sql("SELECT COUNT(*) FROM Items WHERE REF = 2"));
+                Assert.Equal(new[] { "000001_Vase.jpg" }, Racine(f).Nodes.Cast<TreeNode>().Select(n => n.Text));
+            }
+        }
+
+        [Fact]
+        public void Creation_Cree_Les_Fiches_Des_Fichiers_Selectionnes()
+        {
+            using (BrariRio f = Ouvrir(new[] { "000001_Vase.jpg", "000002_Pot.jpg" }))
+            {
+                Selectionne(f, 0, 1);
+                Outils.Appel(f, "créationDeFichesToolStripMenuItem_Click", f, EventArgs.Empty);
+                Assert.Equal("Vase", Fenetre.Sql("SELECT Titre FROM Items WHERE REF = 1"));
+                Assert.Equal("Pot", Fenetre.Sql("SELECT Titre FROM Items WHERE REF = 2"));
+            }
+        }
+
+        [Fact]
+        public void Renommage_Renomme_Les_Fichiers_Selon_FichierList()
+        {
+            using (BrariRio f = Ouvrir(new[] { "000001_Vase.jpg", "000002_Pot.jpg" }, 1, "Amphore", 2, "Jarre"))
+            {
+                Selectionne(f, 0, 1);
+                Repondre("Yes");
+                Outils.Appel(f, "RenommageAutomatiqueToolStripMenuItem_Click", f, EventArgs.Empty);
+                Assert.Equal(new[] { "000001_Amphore.jpg", "000002_Jarre.jpg" },
+                    Directory.GetFiles(Racine(f).Text).Select(Path.GetFileName).OrderBy(n => n));
+            }
+        }
+
+        [Fact]
+        public void Clic_Epingle_Le_Tag_Et_Double_Clic_Le_Retire()
+        {
+            using (BrariRio f = Ouvrir(new string[0]))
+            {
+                Label label = Outils.Champ<Label>(f, "ModifTag1Label");
+                Timer timer = Outils.Champ<Timer>(f, "doubleClickTimer1");
+                Outils.Champ<TextBox>(f, "ModifTag1Txt").Text = "Bleu";
+                Outils.Appel(f, "ModifTag1Label_MouseDown", label, null);
+                Jusqu_A(() => !timer.Enabled);
+                Assert.Equal("Bleu", label.Tag);
+                Assert.True(label.Font.Bold);
+
+                Outils.Appel(f, "ModifTag1Label_MouseDown", label, null);
+                Outils.Appel(f, "ModifTag1Label_MouseDown", label, null);
+                Jusqu_A(() => !timer.Enabled);
+                Assert.Null(label.Tag);
+                Assert.False(label.Font.Bold);
+            }
+        }
+    }
+}
