@@ -100,6 +100,7 @@ namespace ZenleNix
             Refresh_All(); // branche FlagSequence
             FlagSequence = false;
             ArbreRepertoire_Selection(arbreRepertoire.SelectedNodes[0].Text, arbreRepertoire.SelectedNodes[0].Index);
+            arbreRepertoire_Icones_Multiselect();
         }
 
         private void créationDeFichesToolStripMenuItem_Click(object sender, EventArgs e)
