@@ -10,6 +10,9 @@ namespace ZenleNix.Tests
         {
             string images = Fenetre.Preparer("000001_Vase.jpg", "000002_Pot.jpg");
             Fenetre.Sql("INSERT INTO Items (REF, Titre) VALUES (@p0, @p1)", 1, "Vase");
+            // Program.Main : la base existante garde ses fiches.
+            CatDirectory.CatalogueAccess.CreateDatabase();
+            CatDirectory.CatalogueAccess.LoadDatabase();
             using (BrariRio f = Fenetre.Ouvrir())
             {
                 TreeView arbre = Outils.Champ<TreeView>(f, "arbreRepertoire");
