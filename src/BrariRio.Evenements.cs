@@ -196,13 +196,19 @@ namespace ZenleNix
             SIHK.Text = SearchImageHoverKey;
         }
 
-        // les vignettes suivent l'ordre des noeuds de l'arbre : même index
-        private void ImagesView_MouseUp(object sender, MouseEventArgs e)
+        // les vignettes suivent l'ordre des noeuds de l'arbre : même index ; FlagSequence tient
+        // AfterSelect/AfterDeselect tranquilles pendant la copie
+        private void Copie_Selection(ListView vue, CodersLab.Windows.Controls.TreeView arbre)
         {
             FlagSequence = true;
-            arbreRepertoire.SelectedNodes.Clear();
-            foreach (int i in ImagesView.SelectedIndices) arbreRepertoire.SelectedNodes.Add(arbreRepertoire.Nodes[0].Nodes[i]);
+            arbre.SelectedNodes.Clear();
+            foreach (int i in vue.SelectedIndices) arbre.SelectedNodes.Add(arbre.Nodes[0].Nodes[i]);
             FlagSequence = false;
+        }
+
+        private void ImagesView_MouseUp(object sender, MouseEventArgs e)
+        {
+            Copie_Selection(ImagesView, arbreRepertoire);
             ListViewItem item = ImagesView.GetItemAt(e.X, e.Y);
             if (item != null)
             {
@@ -214,10 +220,7 @@ namespace ZenleNix
 
         private void SearchImagesView_MouseUp(object sender, MouseEventArgs e)
         {
-            FlagSequence = true;
-            SearchTreeView.SelectedNodes.Clear();
-            foreach (int i in SearchImagesView.SelectedIndices) SearchTreeView.SelectedNodes.Add(SearchTreeView.Nodes[0].Nodes[i]);
-            FlagSequence = false;
+            Copie_Selection(SearchImagesView, SearchTreeView);
             ListViewItem item = SearchImagesView.GetItemAt(e.X, e.Y);
             if (item == null) return;
             SearchHoverIndex = item.Index;

@@ -57,7 +57,7 @@ namespace ZenleNix
         private static void Icone_Couleur(PictureBox icone, string nom)
         {
             icone.BackColor = Couleur_Nommee(nom);
-            bool aucune = Couleur_Nommee(nom) == Color.Transparent;
+            bool aucune = icone.BackColor == Color.Transparent;
             icone.BackgroundImage = aucune ? Properties.Resources.Icon_color_3_15px : null;
             icone.BorderStyle = aucune ? BorderStyle.None : BorderStyle.FixedSingle;
         }
