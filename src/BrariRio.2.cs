@@ -405,7 +405,7 @@ private void ResumeWorker()
             
             foreach (string fileName in fileEntries){  
                 
-                FileStream objFs = new FileStream(fileName, FileMode.Open);
+                FileStream objFs = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                                 
                 // A zero-length file cannot be decoded, so it gets the missing-image placeholder,
                 // still keyed by its path so the item count matches the file count.
@@ -469,7 +469,7 @@ private void ResumeWorker()
             foreach (string fileName in Liste){ 
              
              
-                FileStream objFs = new FileStream(fileName, FileMode.Open);
+                FileStream objFs = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                 
                  aChe=Path.GetFileName(fileName);
              
@@ -546,7 +546,7 @@ private bool ChargerImagelist(string directory, System.ComponentModel.Background
             foreach (string fileName in fileEntries){ 
              
              
-                FileStream objFs = new FileStream(fileName, FileMode.Open);
+                FileStream objFs = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                 
                  aChe=Path.GetFileName(fileName);
              

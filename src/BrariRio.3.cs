@@ -584,8 +584,8 @@ namespace ZenleNix
 							FlagSequence = false;
 						}else {
 							Charger_Image_Invalide();
-							Fiche_Modif_Refresh();
 							ImageValide = false;
+							Fiche_Modif_Refresh();
 						    VignetteOeuvre.Visible = false;
 						    VignettePersonne.Visible = false;
 							SuppFicheBtn.Visible = true;

@@ -273,6 +273,8 @@ namespace ZenleNix
             string file = Path.Combine(arbreRepertoire.Nodes[0].Text, TextMemoNode);
 
             proc.FileName = file;
+            // Off Windows, the file is handed to the desktop's image viewer through xdg-open.
+            if (Environment.OSVersion.Platform != PlatformID.Win32NT) { proc.FileName = "xdg-open"; proc.Arguments = "\"" + file + "\""; }
             proc.WindowStyle = ProcessWindowStyle.Hidden;
             proc.CreateNoWindow = true;
             // ReSharper disable once UnusedVariable

@@ -1,3 +1,4 @@
+using System.IO;
 using System.Windows.Forms;
 using Xunit;
 
@@ -13,6 +14,8 @@ namespace ZenleNix.Tests
             // Program.Main : la base existante garde ses fiches.
             CatDirectory.CatalogueAccess.CreateDatabase();
             CatDirectory.CatalogueAccess.LoadDatabase();
+            // La fenêtre lit une image pendant que les vignettes se chargent.
+            using (new FileStream(Path.Combine(images, "000002_Pot.jpg"), FileMode.Open))
             using (BrariRio f = Fenetre.Ouvrir())
             {
                 TreeView arbre = Outils.Champ<TreeView>(f, "arbreRepertoire");

@@ -107,6 +107,30 @@ namespace ZenleNix.Tests
         }
 
         [Fact]
+        public void Clic_Sur_L_Oeuvre_L_Ouvre_Dans_La_Visionneuse_Du_Bureau()
+        {
+            // Un xdg-open de test, premier dans le PATH, note le fichier reçu
+            string dossier = Path.Combine(Path.GetTempPath(), "zn_" + Guid.NewGuid().ToString("N"));
+            string recu = Path.Combine(dossier, "recu.txt");
+            Directory.CreateDirectory(dossier);
+            File.WriteAllText(Path.Combine(dossier, "xdg-open"), "#!/bin/sh\necho \"$1\" > " + recu + "\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + Path.Combine(dossier, "xdg-open")).WaitForExit();
+            string path = Environment.GetEnvironmentVariable("PATH");
+            Environment.SetEnvironmentVariable("PATH", dossier + ":" + path);
+            try
+            {
+                using (BrariRio f = Ouvrir(new[] { "000001_Vase.jpg" }, 1, "Vase"))
+                {
+                    Selectionne(f, 0);
+                    Outils.Appel(f, "OeuvreBox_Click", f, EventArgs.Empty);
+                    Jusqu_A(() => File.Exists(recu) && File.ReadAllText(recu) != "");
+                    Assert.Equal(Path.Combine(Racine(f).Text, "000001_Vase.jpg"), File.ReadAllText(recu).Trim());
+                }
+            }
+            finally { Environment.SetEnvironmentVariable("PATH", path); }
+        }
+
+        [Fact]
         public void Clic_Epingle_Le_Tag_Et_Double_Clic_Le_Retire()
         {
             using (BrariRio f = Ouvrir(new string[0]))

@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -60,6 +61,24 @@ namespace ZenleNix.Tests
                 Assert.Equal(new[] { "", "", "", "" }, new[] { "Titre", "ModifTitre", "ModifAnnee", "ModifCouleur1Txt" }.Select(c => Texte(f, c)));
                 Assert.False(Outils.Champ<PictureBox>(f, "CheckPictureModif").Visible);
                 Assert.True(Outils.Champ<TabPage>(f, "TabModif").Enabled);
+            }
+        }
+
+        [Fact]
+        public void Un_Fichier_Vide_Apres_Une_Fiche_Avec_Serie_Montre_L_Image_Manquante()
+        {
+            string images = Fenetre.Preparer("000001_Vase.jpg");
+            File.WriteAllBytes(Path.Combine(images, "000005_vide.jpg"), new byte[0]);
+            Fenetre.Ecrit_Config("SerieComboList", "Paysages,Portraits");
+            Fenetre.Ecrit_Config("FichierList", "Titre,Serie");
+            Fenetre.Ecrit_Config("ConfigValidated", "Vrai");
+            Fenetre.Sql("INSERT INTO Items (REF, Titre, Serie, Annee, DimensionV, DimensionH) VALUES (1, 'Vase', 'Portraits', 2020, 0, 0)");
+            using (BrariRio f = Fenetre.Ouvrir())
+            {
+                Choisir(f, 0);
+                Choisir(f, 1);
+                Assert.True(Outils.Champ<Button>(f, "SuppFicheBtn").Visible);
+                Assert.False(Outils.Champ<LinkLabel>(f, "PropNomFichierTxt").Visible);
             }
         }
 
