@@ -215,7 +215,9 @@ public partial class BrariRio : Form
                             OeuvreBox.Width = (OeuvreBox.Height * pxWidth)/pxHeight;
                             }
     
-                OeuvreBox.Image = MyImg;
+                // A copy that no longer reads from the stream, which is closed below
+                OeuvreBox.Image = new Bitmap(MyImg);
+                MyImg.Dispose();
                 OeuvreBox.Location = new Point((400-OeuvreBox.Width)/2,(450-OeuvreBox.Height)/2);
                 objFs.Close();
                 objFs.Dispose();

@@ -565,8 +565,9 @@ namespace ZenleNix
                         else
                         {
                             // Extraire must run before Traitement_Tableau, which fills
-                            // DonneesFiche for the new record.
-                            Extraire(ficName); Traitement_Tableau();
+                            // DonneesFiche for the new record. Each file is read from its own
+                            // name, whatever file is on display (ImageValide is the displayed one's).
+                            ImageValide = true; Extraire(ficName); Traitement_Tableau();
                             try
                             {
                                 SerieTempo = DonneesFiche["Serie"];
@@ -935,7 +936,8 @@ namespace ZenleNix
                     SQL_Charge_Dataset_Items(CleCatalogue);
                     // Loading the record and running Extraire must happen before
                     // Construction_Nom_Fichier, which reads both the dataset and ExtraireTableau.
-                    Extraire(ficName); Traitement_Tableau();
+                    // Each file is read from its own name, whatever file is on display.
+                    ImageValide = true; Extraire(ficName); Traitement_Tableau();
                     string NomFichierModifie = Construction_Nom_Fichier(ficName);
                     Console.WriteLine("Ancien : " + ficName); Console.WriteLine("Nouveau : " + NomFichierModifie);
 

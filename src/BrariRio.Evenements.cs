@@ -79,11 +79,11 @@ namespace ZenleNix
 
         #region Traitements automatiques
 
-        // fichiers sélectionnés (enfants de la racine) dans l'ordre de l'arbre ; avecFiche : seulement ceux qui ont une fiche
+        // fichiers sélectionnés (enfants de la racine) qui portent un numéro de catalogue, dans l'ordre de l'arbre ; avecFiche : seulement ceux qui ont une fiche
         private List<string> Fichiers_Selectionnes(bool avecFiche)
         {
             return arbreRepertoire.Nodes[0].Nodes.Cast<TreeNode>()
-                .Where(n => arbreRepertoire.SelectedNodes.Contains(n) && (!avecFiche || n.ImageIndex == 0))
+                .Where(n => arbreRepertoire.SelectedNodes.Contains(n) && ExtractNumRefCatalogue(n.Text) >= 0 && (!avecFiche || n.ImageIndex == 0))
                 .Select(n => n.Text).ToList();
         }
 

@@ -118,11 +118,14 @@ namespace ZenleNix
             }
             ComboBox[] combos = { ModifComboSerie, ModifComboCat, ModifComboNat, ModifComboCollec, ModifComboGis };
             string[] clesCombos = { "Serie", "Cat", "Nat", "Collec", "Gis" };
+            string[] sansValeur = { "S{}", "C{}", "N{}", "Co{}", "G{}" };
             for (int i = 0; i < combos.Length; i++)
             {
-                // L'élément de la liste s'il y est, sinon le texte enregistré tel quel
-                combos[i].SelectedIndex = combos[i].FindStringExact(Valeur_Fiche(clesCombos[i]));
-                if (combos[i].SelectedIndex == -1) combos[i].Text = Valeur_Fiche(clesCombos[i]);
+                // L'élément de la liste s'il y est, sinon le texte enregistré tel quel ; la marque
+                // enregistrée pour « sans valeur » donne un champ vide
+                string valeur = Valeur_Fiche(clesCombos[i]) == sansValeur[i] ? "" : Valeur_Fiche(clesCombos[i]);
+                combos[i].SelectedIndex = combos[i].FindStringExact(valeur);
+                if (combos[i].SelectedIndex == -1) combos[i].Text = valeur;
                 combos[i].BackColor = SystemColors.Window;
             }
             foreach (Control memo in new Control[] { MemoModifAnneeTxt, MemoBisModifAnneeTxt, MemoModifDimVTxt, MemoBisModifDimVTxt,

@@ -84,9 +84,11 @@ namespace ZenleNix.Tests
         [Fact]
         public void Creation_Cree_Les_Fiches_Des_Fichiers_Selectionnes()
         {
-            using (BrariRio f = Ouvrir(new[] { "000001_Vase.jpg", "000002_Pot.jpg" }))
+            using (BrariRio f = Ouvrir(new[] { "000001_Vase.jpg", "000002_Pot.jpg", "000005_vide.jpg" }))
             {
-                Selectionne(f, 0, 1);
+                // Le fichier affiché est vide : chaque fichier du lot est lu par son nom
+                File.WriteAllBytes(Path.Combine(Racine(f).Text, "000005_vide.jpg"), new byte[0]);
+                Selectionne(f, 2, 0, 1);
                 Outils.Appel(f, "créationDeFichesToolStripMenuItem_Click", f, EventArgs.Empty);
                 Assert.Equal("Vase", Fenetre.Sql("SELECT Titre FROM Items WHERE REF = 1"));
                 Assert.Equal("Pot", Fenetre.Sql("SELECT Titre FROM Items WHERE REF = 2"));
@@ -96,12 +98,12 @@ namespace ZenleNix.Tests
         [Fact]
         public void Renommage_Renomme_Les_Fichiers_Selon_FichierList()
         {
-            using (BrariRio f = Ouvrir(new[] { "000001_Vase.jpg", "000002_Pot.jpg" }, 1, "Amphore", 2, "Jarre"))
+            using (BrariRio f = Ouvrir(new[] { "000001_Vase.jpg", "000002_Pot.jpg", "Sans numero.jpg" }, 1, "Amphore", 2, "Jarre"))
             {
-                Selectionne(f, 0, 1);
+                Selectionne(f, 0, 1, 2);
                 Repondre("Yes");
                 Outils.Appel(f, "RenommageAutomatiqueToolStripMenuItem_Click", f, EventArgs.Empty);
-                Assert.Equal(new[] { "000001_Amphore.jpg", "000002_Jarre.jpg" },
+                Assert.Equal(new[] { "000001_Amphore.jpg", "000002_Jarre.jpg", "Sans numero.jpg" },
                     Directory.GetFiles(Racine(f).Text).Select(Path.GetFileName).OrderBy(n => n));
             }
         }

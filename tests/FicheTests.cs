@@ -31,9 +31,15 @@ namespace ZenleNix.Tests
         [Fact]
         public void Une_Fiche_Enregistree_S_Affiche_Dans_Les_Deux_Onglets()
         {
-            Fenetre.Preparer("000001_Vase.jpg");
+            // Une image rouge que la boîte montre à sa taille
+            string images = Fenetre.Preparer();
+            using (Bitmap image = new Bitmap(400, 300))
+            {
+                using (Graphics g = Graphics.FromImage(image)) g.Clear(Color.Red);
+                image.Save(Path.Combine(images, "000001_Vase.jpg"), System.Drawing.Imaging.ImageFormat.Jpeg);
+            }
             Fenetre.Ecrit_Config("SerieComboList", "Paysages,Portraits");
-            Fenetre.Sql("INSERT INTO Items (REF, Titre, Serie, Annee, Tag1, Couleur1, DimensionV, DimensionH) VALUES (1, 'Vase', 'portraits', 2020, 'bleu', 'Rouge', 50, 70)");
+            Fenetre.Sql("INSERT INTO Items (REF, Titre, Serie, Annee, Tag1, Couleur1, DimensionV, DimensionH, Collection) VALUES (1, 'Vase', 'portraits', 2020, 'bleu', 'Rouge', 50, 70, 'Co{}')");
             using (BrariRio f = Fenetre.Ouvrir())
             {
                 Choisir(f, 0);
@@ -43,8 +49,17 @@ namespace ZenleNix.Tests
                 Assert.Equal(new[] { "000001", "Vase", "2020", "bleu", "Rouge", "50", "70" },
                     new[] { "ModifRefTxt", "ModifTitre", "ModifAnnee", "ModifTag1Txt", "ModifCouleur1Txt", "ModifDimV", "ModifDimH" }.Select(c => Texte(f, c)));
                 Assert.Equal("Portraits", Outils.Champ<ComboBox>(f, "ModifComboSerie").SelectedItem);
+                Assert.Equal("", Texte(f, "ModifComboCollec")); // Co{} : collection sans valeur
                 Assert.Equal(Color.Red, Outils.Champ<PictureBox>(f, "Couleur1Btn").BackColor);
                 Assert.True(Outils.Champ<PictureBox>(f, "VignetteOeuvre").Visible);
+                PictureBox oeuvre = Outils.Champ<PictureBox>(f, "OeuvreBox");
+                oeuvre.Refresh();
+                using (Bitmap ecran = new Bitmap(1, 1))
+                {
+                    // Ce que la boîte a dessiné à l'écran, en son milieu
+                    using (Graphics g = Graphics.FromImage(ecran)) g.CopyFromScreen(oeuvre.PointToScreen(new Point(oeuvre.Width / 2, oeuvre.Height / 2)), Point.Empty, ecran.Size);
+                    Assert.True(ecran.GetPixel(0, 0).R > 200 && ecran.GetPixel(0, 0).G < 50);
+                }
             }
         }
 
