@@ -1131,9 +1131,11 @@ namespace ZenleNix
 
             // On doit choisir le répertoire des images !
             var newInitform = new InitForm("Répertoire des images...", "Nouveau Catalogue");
-            newInitform.Size = new Size(460, 227);
+            // The dialog keeps the width it was scaled to and loses the height of the hidden CatPanel
+            // (82 px at 100 %).
+            newInitform.Size = new Size(newInitform.Width, newInitform.Height - 82);
             newInitform.CatPanel.Visible = false;
-            newInitform.panel1.Size = new Size(448, 215);
+            newInitform.panel1.Size = new Size(newInitform.panel1.Width, newInitform.panel1.Height - 81);
             newInitform.RepPanel.BackColor = Color.Cornsilk;
             newInitform.RepPanel.BorderStyle = BorderStyle.None;
 
