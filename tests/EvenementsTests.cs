@@ -25,42 +25,14 @@ namespace ZenleNix.Tests
             while (!condition() && DateTime.Now < fin) Application.DoEvents();
         }
 
-        /// <summary>Clique le bouton de ce texte dans la prochaine boîte de message.</summary>
-        static void Repondre(string bouton)
-        {
-            Timer t = new Timer { Interval = 100 };
-            t.Tick += (s, e) =>
-            {
-                Form boite = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.GetType().Name == "MessageBoxForm");
-                if (boite == null) return;
-                t.Stop();
-                t.Dispose();
-                boite.Controls.OfType<Button>().First(b => b.Text == bouton).PerformClick();
-            };
-            t.Start();
-        }
-
-        static TreeNode Racine(BrariRio f)
-        {
-            return Outils.Champ<TreeView>(f, "arbreRepertoire").Nodes[0];
-        }
-
-        /// <summary>Clic sur le premier fichier puis Ctrl+clic sur les suivants.</summary>
-        static void Selectionne(BrariRio f, params int[] index)
-        {
-            CodersLab.Windows.Controls.TreeView arbre = Outils.Champ<CodersLab.Windows.Controls.TreeView>(f, "arbreRepertoire");
-            arbre.SelectedNodes.Clear();
-            foreach (int i in index) arbre.SelectedNodes.Add(Racine(f).Nodes[i]);
-        }
-
         [Fact]
         public void Enregistrer_Ecrit_Le_Titre_Modifie()
         {
             using (BrariRio f = Ouvrir(new[] { "000001_Vase.jpg" }, 1, "Vase"))
             {
-                Selectionne(f, 0);
+                Fenetre.Selectionne(f, 0);
                 Outils.Champ<TextBox>(f, "ModifTitre").Text = "Amphore";
-                Repondre("OK");
+                Outils.Repondre("OK");
                 Outils.Appel(f, "EnregistrerBouton_Click", f, EventArgs.Empty);
                 Assert.Equal("Amphore", Fenetre.Sql("SELECT Titre FROM Items WHERE REF = 1"));
             }
@@ -71,13 +43,13 @@ namespace ZenleNix.Tests
         {
             using (BrariRio f = Ouvrir(new[] { "000001_Vase.jpg" }, 1, "Vase", 2, "Perdu"))
             {
-                Assert.Equal("000002_Perdu", Racine(f).Nodes[1].Text);
-                Selectionne(f, 1);
+                Assert.Equal("000002_Perdu", Fenetre.Racine(f).Nodes[1].Text);
+                Fenetre.Selectionne(f, 1);
                 Assert.True(Outils.Champ<Button>(f, "SuppFicheBtn").Visible);
-                Repondre("Yes");
+                Outils.Repondre("Yes");
                 Outils.Appel(f, "SuppFicheBtn_Click", f, EventArgs.Empty);
                 Assert.Equal(0L, Fenetre.Sql("SELECT COUNT(*) FROM Items WHERE REF = 2"));
-                Assert.Equal(new[] { "000001_Vase.jpg" }, Racine(f).Nodes.Cast<TreeNode>().Select(n => n.Text));
+                Assert.Equal(new[] { "000001_Vase.jpg" }, Fenetre.Racine(f).Nodes.Cast<TreeNode>().Select(n => n.Text));
             }
         }
 
@@ -86,7 +58,7 @@ namespace ZenleNix.Tests
         {
             using (BrariRio f = Ouvrir(new[] { "000001_Vase.jpg", "000002_Pot.jpg" }))
             {
-                Selectionne(f, 0, 1);
+                Fenetre.Selectionne(f, 0, 1);
                 Outils.Appel(f, "créationDeFichesToolStripMenuItem_Click", f, EventArgs.Empty);
                 Assert.Equal("Vase", Fenetre.Sql("SELECT Titre FROM Items WHERE REF = 1"));
                 Assert.Equal("Pot", Fenetre.Sql("SELECT Titre FROM Items WHERE REF = 2"));
@@ -98,11 +70,25 @@ namespace ZenleNix.Tests
         {
             using (BrariRio f = Ouvrir(new[] { "000001_Vase.jpg", "000002_Pot.jpg" }, 1, "Amphore", 2, "Jarre"))
             {
-                Selectionne(f, 0, 1);
-                Repondre("Yes");
+                Fenetre.Selectionne(f, 0, 1);
+                Outils.Repondre("Yes");
                 Outils.Appel(f, "RenommageAutomatiqueToolStripMenuItem_Click", f, EventArgs.Empty);
                 Assert.Equal(new[] { "000001_Amphore.jpg", "000002_Jarre.jpg" },
-                    Directory.GetFiles(Racine(f).Text).Select(Path.GetFileName).OrderBy(n => n));
+                    Directory.GetFiles(Fenetre.Racine(f).Text).Select(Path.GetFileName).OrderBy(n => n));
+            }
+        }
+
+        [Fact]
+        public void Inversion_Retourne_Les_Dimensions_Contraires_A_L_Image_Sauf_Le_Detail()
+        {
+            // Images de 60 x 40 (paysage) ; la fiche 2 est déjà à l'endroit
+            using (BrariRio f = Ouvrir(new[] { "000001_Vase.jpg", "000002_Pot.jpg", "000003_Vase_Detail.jpg" }, 1, "Vase", 2, "Pot", 3, "Vase"))
+            {
+                Fenetre.Sql("UPDATE Items SET DimensionV = 70, DimensionH = 50 WHERE REF <> 2");
+                Fenetre.Sql("UPDATE Items SET DimensionV = 50, DimensionH = 70 WHERE REF = 2");
+                Fenetre.Selectionne(f, 0, 1, 2);
+                Outils.Appel(f, "Icon_Inversion_Click", f, EventArgs.Empty);
+                Assert.Equal("50x70 50x70 70x50", Fenetre.Sql("SELECT group_concat(d, ' ') FROM (SELECT DimensionV || 'x' || DimensionH AS d FROM Items ORDER BY REF)"));
             }
         }
 

@@ -4,6 +4,7 @@ using System.Data.SQLite;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using CatDirectory;
 
@@ -62,12 +63,40 @@ namespace ZenleNix.Tests
             return f;
         }
 
-        public static void Attendre(BrariRio f)
+        /// <summary>Attend la fin du chargement des vignettes (travail) de la fenêtre.</summary>
+        public static void Attendre(BrariRio f, string travail = "BackWorkerImage")
         {
-            System.ComponentModel.BackgroundWorker images = Outils.Champ<System.ComponentModel.BackgroundWorker>(f, "BackWorkerImage");
+            System.ComponentModel.BackgroundWorker tache = Outils.Champ<System.ComponentModel.BackgroundWorker>(f, travail);
             DateTime fin = DateTime.Now.AddSeconds(30);
-            while (images.IsBusy && DateTime.Now < fin) Application.DoEvents();
+            while (tache.IsBusy && DateTime.Now < fin) Application.DoEvents();
             Application.DoEvents();
+        }
+
+        /// <summary>Le dossier des images ; ses fichiers en sont les noeuds enfants.</summary>
+        public static TreeNode Racine(BrariRio f)
+        {
+            return Outils.Champ<TreeView>(f, "arbreRepertoire").Nodes[0];
+        }
+
+        /// <summary>Clic sur le premier fichier puis Ctrl+clic sur les suivants.</summary>
+        public static void Selectionne(BrariRio f, params int[] index)
+        {
+            CodersLab.Windows.Controls.TreeView arbre = Outils.Champ<CodersLab.Windows.Controls.TreeView>(f, "arbreRepertoire");
+            arbre.SelectedNodes.Clear();
+            foreach (int i in index) arbre.SelectedNodes.Add(Racine(f).Nodes[i]);
+        }
+
+        /// <summary>Choisit le dossier par l'icône, comme l'utilisateur : la boîte s'ouvre sur
+        /// le dossier saisi et on la valide.</summary>
+        public static void Choisir_Dossier(InitForm f, string dossier)
+        {
+            Outils.Champ<Label>(f, "InitRepTxt").Text = dossier;
+            Outils.Plus_Tard(() =>
+            {
+                Form dlg = Application.OpenForms.Cast<Form>().Last(x => x.Visible);
+                dlg.AcceptButton.PerformClick();
+            });
+            Outils.Appel(f, "IconRep_Click", f, EventArgs.Empty);
         }
     }
 }

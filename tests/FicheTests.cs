@@ -8,14 +8,6 @@ namespace ZenleNix.Tests
 {
     public class FicheTests
     {
-        /// <summary>Sélectionne les fichiers dans l'arbre, comme un clic (puis Ctrl+clic).</summary>
-        static void Choisir(BrariRio f, params int[] fichiers)
-        {
-            CodersLab.Windows.Controls.TreeView arbre = Outils.Champ<CodersLab.Windows.Controls.TreeView>(f, "arbreRepertoire");
-            arbre.SelectedNodes.Clear();
-            foreach (int i in fichiers) arbre.SelectedNodes.Add(arbre.Nodes[0].Nodes[i]);
-        }
-
         static string Texte(BrariRio f, string champ)
         {
             return Outils.Champ<Control>(f, champ).Text;
@@ -35,7 +27,7 @@ namespace ZenleNix.Tests
             Fenetre.Sql("INSERT INTO Items (REF, Titre, Serie, Annee, Tag1, Couleur1, DimensionV, DimensionH) VALUES (1, 'Vase', 'portraits', 2020, 'bleu', 'Rouge', 50, 70)");
             using (BrariRio f = Fenetre.Ouvrir())
             {
-                Choisir(f, 0);
+                Fenetre.Selectionne(f, 0);
                 Assert.Equal(new[] { "000001", "Vase", "portraits", "2020", "bleu", "Rouge", "50", "70" },
                     new[] { "RefTxt", "Titre", "Serie", "Annee", "Tag1Txt", "Couleur1Txt", "DimVLabel", "DimHLabel2" }.Select(c => Texte(f, c)));
                 Assert.Equal(Color.Red, Outils.Champ<PictureBox>(f, "IconeCouleur1").BackColor);
@@ -53,7 +45,7 @@ namespace ZenleNix.Tests
             Fenetre.Preparer("000042_Pot.jpg");
             using (BrariRio f = Fenetre.Ouvrir())
             {
-                Choisir(f, 0);
+                Fenetre.Selectionne(f, 0);
                 Assert.Equal(17, BrariRio.DataSetFiche.Count);
                 Assert.All(BrariRio.DataSetFiche.Values, Assert.Null);
                 Assert.Equal("000042", Texte(f, "ModifRefTxt"));
@@ -70,7 +62,7 @@ namespace ZenleNix.Tests
             Fenetre.Sql("INSERT INTO Items (REF, Titre) VALUES (1, 'Vase')");
             using (BrariRio f = Fenetre.Ouvrir())
             {
-                Choisir(f, 0);
+                Fenetre.Selectionne(f, 0);
                 PictureBox icone = Outils.Champ<PictureBox>(f, "Couleur1Btn");
                 Outils.Plus_Tard(() => Outils.Champ<Button>(Application.OpenForms.OfType<Palette_Form>().First(), "BleuBtn").PerformClick());
                 Outils.Appel(f, "Choix_Couleurs_Btn", icone, EventArgs.Empty);
@@ -91,14 +83,14 @@ namespace ZenleNix.Tests
             using (BrariRio f = Fenetre.Ouvrir())
             {
                 // Comme après un Ctrl+clic : vignettes et icônes suivent l'arbre
-                Choisir(f, 0, 1);
+                Fenetre.Selectionne(f, 0, 1);
                 Outils.Appel(f, "Select_Items_IMAGES_TreeView");
                 Outils.Appel(f, "arbreRepertoire_Icones_Multiselect");
                 Assert.True(Outils.Champ<PictureBox>(f, "Icon_Crea").Enabled);
                 Assert.True(Outils.Champ<Label>(f, "CountSelectLabel").Visible);
                 Assert.Equal(new[] { "000001_Vase.jpg", "000002_Pot.jpg" }, Vignettes_Choisies(f));
 
-                Choisir(f, 1);
+                Fenetre.Selectionne(f, 1);
                 Outils.Appel(f, "arbreRepertoire_Icones_Multiselect");
                 Assert.False(Outils.Champ<PictureBox>(f, "Icon_Crea").Enabled);
                 Assert.False(Outils.Champ<Label>(f, "CountSelectLabel").Visible);

@@ -24,20 +24,6 @@ namespace ZenleNix.Tests
             using (Bitmap b = new Bitmap(largeur, hauteur)) b.Save(chemin, ImageFormat.Jpeg);
         }
 
-        /// <summary>Choisit le dossier par l'icône, comme l'utilisateur : la boîte s'ouvre sur
-        /// le dossier saisi et on la valide.</summary>
-        static void Choisir_Dossier(InitForm f, string dossier)
-        {
-            Outils.Champ<Label>(f, "InitRepTxt").Text = dossier;
-            FolderBrowserDialog fbd = Outils.Champ<FolderBrowserDialog>(f, "folderDialog");
-            Outils.Plus_Tard(() =>
-            {
-                Form dlg = Application.OpenForms.Cast<Form>().First(x => !(x is InitForm) && x.Visible);
-                dlg.AcceptButton.PerformClick();
-            });
-            Outils.Appel(f, "IconRep_Click", f, EventArgs.Empty);
-        }
-
         [Fact]
         public void Verifie_Un_Dossier_D_Images()
         {
@@ -47,12 +33,12 @@ namespace ZenleNix.Tests
             using (InitForm f = new InitForm("", ""))
             {
                 f.Show();
-                Choisir_Dossier(f, d);
+                Fenetre.Choisir_Dossier(f, d);
                 Assert.Equal("2 fichier(s) trouvé(s)", Outils.Champ<Label>(f, "NbFicLabel").Text);
                 Assert.Equal("1 fichier(s) d'une taille supérieure à 1200 pixels.", Outils.Champ<Label>(f, "WarningTailleLabel").Text);
                 Assert.True(Outils.Champ<Button>(f, "InitValidBtn").Enabled);
 
-                Choisir_Dossier(f, Dossier_Temp());
+                Fenetre.Choisir_Dossier(f, Dossier_Temp());
                 Assert.Equal("Aucune image dans ce répertoire", Outils.Champ<Label>(f, "NbFicLabel").Text);
                 Assert.False(Outils.Champ<Button>(f, "InitValidBtn").Enabled);
             }
@@ -65,7 +51,7 @@ namespace ZenleNix.Tests
             using (InitForm f = new InitForm("", ""))
             {
                 f.Show();
-                Choisir_Dossier(f, d);
+                Fenetre.Choisir_Dossier(f, d);
                 Outils.Champ<Button>(f, "InitValidBtn").PerformClick();
                 Assert.Equal(DialogResult.OK, f.DialogResult);
                 Assert.Equal(d, Outils.Appel(f, "Lit_Config", "PathCatalogue"));

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -28,6 +29,24 @@ namespace ZenleNix.Tests
         {
             Timer t = new Timer { Interval = 200 };
             t.Tick += (s, e) => { t.Stop(); t.Dispose(); action(); };
+            t.Start();
+        }
+
+        /// <summary>Clique, dans les boîtes de message qui vont s'ouvrir l'une après l'autre, le
+        /// bouton de ce texte (un bouton par boîte).</summary>
+        public static void Repondre(params string[] boutons)
+        {
+            Form derniere = null;
+            int n = 0;
+            Timer t = new Timer { Interval = 100 };
+            t.Tick += (s, e) =>
+            {
+                Form boite = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.GetType().Name == "MessageBoxForm" && x != derniere);
+                if (boite == null) return;
+                derniere = boite;
+                if (++n == boutons.Length) { t.Stop(); t.Dispose(); }
+                boite.Controls.OfType<Button>().First(b => b.Text == boutons[n - 1]).PerformClick();
+            };
             t.Start();
         }
     }

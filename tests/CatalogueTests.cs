@@ -1,0 +1,52 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace ZenleNix.Tests
+{
+    public class CatalogueTests
+    {
+        [Fact]
+        public void Un_Catalogue_Enregistre_Se_Rouvre_Et_Nouveau_Le_Vide()
+        {
+            string images = Fenetre.Preparer("000001_Vase.jpg");
+            string dossier = Path.GetDirectoryName(images);
+            Fenetre.Sql("INSERT INTO Items (REF, Titre) VALUES (1, 'Vase'), (2, 'Pot')");
+            Fenetre.Ecrit_Config("SerieComboList", "Fleurs,Visages");
+            string zcat = Path.Combine(dossier, "expo.zcat");
+            using (BrariRio f = Fenetre.Ouvrir())
+            {
+                // Un catalogue déjà nommé : l'enregistrement remplace ses fichiers sans boîte
+                Fenetre.Ecrit_Config("ActifCat", zcat);
+                Fenetre.Ecrit_Config("ActiveBdD", Path.Combine(dossier, "expo_0.zdb"));
+                Fenetre.Ecrit_Config("ActivePref", Path.Combine(dossier, "expo_0.zpref"));
+                Outils.Appel(f, "Enregistrer_Cat");
+                Assert.True(File.Exists(zcat));
+                Assert.Contains("2,Pot,", File.ReadAllText(Directory.GetFiles(dossier, "expo_*.zdb").Single()));
+                Assert.Contains("SerieComboList;Fleurs,Visages", File.ReadAllText(Directory.GetFiles(dossier, "expo_*.zpref").Single()));
+
+                Fenetre.Sql("DELETE FROM Items");
+                Fenetre.Ecrit_Config("SerieComboList", "Autre");
+                Outils.Appel(f, "Ouvrir_Cat", zcat);
+                Fenetre.Attendre(f);
+                Assert.Equal("Pot", Fenetre.Sql("SELECT Titre FROM Items WHERE REF = 2"));
+                Assert.Equal("Fleurs,Visages", Outils.Appel(f, "Lit_Config", "SerieComboList"));
+
+                // Nouveau catalogue : on choisit le dossier des images dans InitForm et on valide
+                Outils.Plus_Tard(() =>
+                {
+                    InitForm choix = Application.OpenForms.OfType<InitForm>().First();
+                    Fenetre.Choisir_Dossier(choix, images);
+                    Outils.Champ<Button>(choix, "InitValidBtn").PerformClick();
+                });
+                Outils.Appel(f, "nouveauCatalogueToolStripMenuItem_Click", f, EventArgs.Empty);
+                Fenetre.Attendre(f);
+                Assert.Equal(0L, Fenetre.Sql("SELECT COUNT(*) FROM Items"));
+                Assert.Equal("Sans nom", Outils.Appel(f, "Lit_Config", "ActifCat"));
+                Assert.Null(Outils.Appel(f, "Lit_Config", "ActiveBdD"));
+            }
+        }
+    }
+}
