@@ -227,6 +227,7 @@ public partial class BrariRio : Form
                                                     return;
                                                     }
                catch (IOException) {}
+               catch (ArgumentException) {Charger_Image_Invalide();}
                 
             }
 

@@ -559,6 +559,7 @@ namespace ZenleNix
 							Affiche_Donnees_Fiche();
 	    					SuppFicheBtn.Visible = true;
 		    				ImageValide = false;
+		    				Fiche_Modif_Refresh();
 						    VignetteOeuvre.Visible = false;
 						    VignettePersonne.Visible = false;
 	    					PropNomFichierTxt.Enabled = false;

@@ -252,7 +252,7 @@ namespace ZenleNix
                 fs.Close();
                 fs.Dispose();
             }
-            catch (OutOfMemoryException)
+            catch (Exception ex) when (ex is OutOfMemoryException || ex is ArgumentException)
             {
                 // When the file cannot be read as an image, the size is taken from a bundled
                 // resource image, so the "taille" term still gets a value.
@@ -1176,6 +1176,8 @@ namespace ZenleNix
                     // returning the cached old values.
                     configManager.Save(ConfigurationSaveMode.Modified);
                     ConfigurationManager.RefreshSection("appSettings");
+                    // The detail tag is set back to its start value
+                    Ecrit_Config("DetailTag", "Détail");
 
                     //Suppression de tous les enregistrement dans la bdd active
                     connexion = CreateConnection();

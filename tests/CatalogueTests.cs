@@ -46,6 +46,12 @@ namespace ZenleNix.Tests
                 Assert.Equal(0L, Fenetre.Sql("SELECT COUNT(*) FROM Items"));
                 Assert.Equal("Sans nom", Outils.Appel(f, "Lit_Config", "ActifCat"));
                 Assert.Null(Outils.Appel(f, "Lit_Config", "ActiveBdD"));
+
+                // Le marqueur de détail reste : une fiche du nouveau catalogue s'affiche
+                Assert.Equal("Détail", Outils.Appel(f, "Lit_Config", "DetailTag"));
+                Fenetre.Sql("INSERT INTO Items (REF, Titre) VALUES (1, 'Vase')");
+                Fenetre.Selectionne(f, 0);
+                Assert.Equal("Vase", Outils.Champ<TextBox>(f, "ModifTitre").Text);
             }
         }
     }

@@ -70,12 +70,14 @@ namespace ZenleNix.Tests
         [Fact]
         public void Renommage_Renomme_Les_Fichiers_Selon_FichierList()
         {
-            using (BrariRio f = Ouvrir(new[] { "000001_Vase.jpg", "000002_Pot.jpg", "Sans numero.jpg" }, 1, "Amphore", 2, "Jarre"))
+            using (BrariRio f = Ouvrir(new[] { "000001_Vase.jpg", "000002_Pot.jpg", "000005_vide.jpg", "Sans numero.jpg" }, 1, "Amphore", 2, "Jarre", 5, "Creux"))
             {
-                Fenetre.Selectionne(f, 0, 1, 2);
+                // Une image illisible (0 octet) est renommée avec les autres
+                File.WriteAllBytes(Path.Combine(Fenetre.Racine(f).Text, "000005_vide.jpg"), new byte[0]);
+                Fenetre.Selectionne(f, 0, 1, 2, 3);
                 Outils.Repondre("Yes");
                 Outils.Appel(f, "RenommageAutomatiqueToolStripMenuItem_Click", f, EventArgs.Empty);
-                Assert.Equal(new[] { "000001_Amphore.jpg", "000002_Jarre.jpg", "Sans numero.jpg" },
+                Assert.Equal(new[] { "000001_Amphore.jpg", "000002_Jarre.jpg", "000005_Creux.jpg", "Sans numero.jpg" },
                     Directory.GetFiles(Fenetre.Racine(f).Text).Select(Path.GetFileName).OrderBy(n => n));
             }
         }

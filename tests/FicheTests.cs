@@ -87,6 +87,27 @@ namespace ZenleNix.Tests
                 Fenetre.Selectionne(f, 1);
                 Assert.True(Outils.Champ<Button>(f, "SuppFicheBtn").Visible);
                 Assert.False(Outils.Champ<LinkLabel>(f, "PropNomFichierTxt").Visible);
+
+                // Sa fiche enregistrée s'affiche avec l'image manquante
+                Outils.Champ<TextBox>(f, "ModifTitre").Text = "Creux";
+                Outils.Repondre("OK");
+                Outils.Appel(f, "EnregistrementFiche");
+                Assert.Equal("Creux", Fenetre.Sql("SELECT Titre FROM Items WHERE REF = 5"));
+                Assert.True(Outils.Champ<PictureBox>(f, "OeuvreBox").Image.Width > 0);
+            }
+        }
+
+        [Fact]
+        public void Un_Fichier_Vide_Avec_Fiche_Montre_Sa_Fiche_Dans_Modification()
+        {
+            string images = Fenetre.Preparer("000001_Vase.jpg");
+            File.WriteAllBytes(Path.Combine(images, "000005_vide.jpg"), new byte[0]);
+            Fenetre.Sql("INSERT INTO Items (REF, Titre, Annee) VALUES (1, 'Vase', 2019), (5, 'Creux', 2021)");
+            using (BrariRio f = Fenetre.Ouvrir())
+            {
+                Fenetre.Selectionne(f, 0);
+                Fenetre.Selectionne(f, 1);
+                Assert.Equal(new[] { "000005", "Creux", "2021" }, new[] { "ModifRefTxt", "ModifTitre", "ModifAnnee" }.Select(c => Texte(f, c)));
             }
         }
 
