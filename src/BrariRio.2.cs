@@ -187,9 +187,10 @@ public partial class BrariRio : Form
             OeuvreBox.Hide();
             if (nomFichier.Length != 0){
 
+               FileStream objFs = null;
                try{
                 //--Evite tout bloquage
-                FileStream objFs = new FileStream(nomFichier,FileMode.Open);
+                objFs = new FileStream(nomFichier,FileMode.Open);
                     
                 //--Mémoire
                 if(OeuvreBox.Image != null){OeuvreBox.Image.Dispose();GC.Collect();}        
@@ -227,7 +228,7 @@ public partial class BrariRio : Form
                                                     return;
                                                     }
                catch (IOException) {}
-               catch (ArgumentException) {Charger_Image_Invalide();}
+               catch (ArgumentException) {if(objFs != null){objFs.Close();}Charger_Image_Invalide();}
                 
             }
 

@@ -234,9 +234,10 @@ namespace ZenleNix
             GC.Collect();
             // The file must sit directly in PathCatalogue.
             string ImageFile = Path.Combine(PathCatalogue, NomFichier);
+            FileStream fs = null;
             try
             {
-                FileStream fs = new FileStream(ImageFile, FileMode.Open);
+                fs = new FileStream(ImageFile, FileMode.Open);
                 // The "taille" term is the larger side in pixels, e.g. a 3000x2000 image gives
                 // "3000pix".
                 Image img = Image.FromStream(fs);
@@ -254,6 +255,8 @@ namespace ZenleNix
             }
             catch (Exception ex) when (ex is OutOfMemoryException || ex is ArgumentException)
             {
+                if (fs != null)
+                    fs.Close();
                 // When the file cannot be read as an image, the size is taken from a bundled
                 // resource image, so the "taille" term still gets a value.
                 Image img = ZenleNix.Properties.Resources.titre_site_2020;

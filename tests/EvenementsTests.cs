@@ -79,6 +79,9 @@ namespace ZenleNix.Tests
                 Outils.Appel(f, "RenommageAutomatiqueToolStripMenuItem_Click", f, EventArgs.Empty);
                 Assert.Equal(new[] { "000001_Amphore.jpg", "000002_Jarre.jpg", "000005_Creux.jpg", "Sans numero.jpg" },
                     Directory.GetFiles(Fenetre.Racine(f).Text).Select(Path.GetFileName).OrderBy(n => n));
+                // Le nom de l'image illisible se construit sans la laisser ouverte
+                Outils.Appel(f, "Construction_Nom_Fichier", "000005_Creux.jpg");
+                File.Open(Path.Combine(Fenetre.Racine(f).Text, "000005_Creux.jpg"), FileMode.Open, FileAccess.Read, FileShare.None).Close();
             }
         }
 

@@ -93,6 +93,8 @@ namespace ZenleNix.Tests
                 Outils.Repondre("OK");
                 Outils.Appel(f, "EnregistrementFiche");
                 Assert.Equal("Creux", Fenetre.Sql("SELECT Titre FROM Items WHERE REF = 5"));
+                // Le flux de l'image illisible est refermé
+                File.Open(Path.Combine(images, "000005_vide.jpg"), FileMode.Open, FileAccess.Read, FileShare.None).Close();
                 Assert.True(Outils.Champ<PictureBox>(f, "OeuvreBox").Image.Width > 0);
             }
         }
