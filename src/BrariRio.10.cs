@@ -41,10 +41,10 @@ namespace ZenleNix
             DialogResult result = openFileDialog2.ShowDialog();
             if (result == DialogResult.OK)
             {
-                // IndexOf finds the first occurrence of the file name in the full path. If the same text also appears earlier in a folder
-                // name, originalpath is cut at that earlier point.
+                // LastIndexOf finds the file name at the end of the full path, even when the same text
+                // also appears earlier in a folder name.
                 string filename = Path.GetFileName(openFileDialog2.FileName);
-                int indexfile = openFileDialog2.FileName.IndexOf(filename);
+                int indexfile = openFileDialog2.FileName.LastIndexOf(filename);
                 string originalpath = openFileDialog2.FileName.Substring(0, indexfile);
                 string path = Path.Combine(System.Windows.Forms.Application.LocalUserAppDataPath, "fichiers");
                 //for delete images
@@ -79,31 +79,32 @@ namespace ZenleNix
             // CreateDirectory does nothing when the folder already exists, so it is safe to call
             // on every copy.
             DirectoryInfo repertoire = Directory.CreateDirectory(path);                           //Create Directory
-            Stream source = File.Open(srcfilename,FileMode.Open);
-            Stream destination = File.Open(destfilename,FileMode.Create);
-
-            BinaryReader br = new BinaryReader(source);//open source and destination for reading and writing respectively
-            BinaryWriter bw = new BinaryWriter(destination);
-            while (true)
+            using (Stream source = File.Open(srcfilename,FileMode.Open,FileAccess.Read))
+            using (Stream destination = File.Open(destfilename,FileMode.Create))
             {
-                byte[] data = new byte[10 * 1024];                    //Read 10kb of source file
-                int readBytes = br.Read(data, 0, 10 * 1024);
-                if (readBytes <= 0)                                   //If reached EOF then break out of the loop
-                    break;
-                bw.Write(data, 0, readBytes);                        //Write the bytes to the destination
-                // A read shorter than the buffer is taken as the end of the file. The check for
-                // zero bytes above covers files whose size is an exact multiple of 10 KB.
-                if (readBytes < 10 * 1024)                            //If reached EOF then break out of the loop
-                    break;
+                BinaryReader br = new BinaryReader(source);//open source and destination for reading and writing respectively
+                BinaryWriter bw = new BinaryWriter(destination);
+                while (true)
+                {
+                    byte[] data = new byte[10 * 1024];                    //Read 10kb of source file
+                    int readBytes = br.Read(data, 0, 10 * 1024);
+                    if (readBytes <= 0)                                   //If reached EOF then break out of the loop
+                        break;
+                    bw.Write(data, 0, readBytes);                        //Write the bytes to the destination
+                    // A read shorter than the buffer is taken as the end of the file. The check for
+                    // zero bytes above covers files whose size is an exact multiple of 10 KB.
+                    if (readBytes < 10 * 1024)                            //If reached EOF then break out of the loop
+                        break;
+                }
+                br.Close();
+                br.Dispose();                                             //close source and destination
+                bw.Close();
+                bw.Dispose();
+                source.Close();
+                source.Dispose();
+                destination.Close();
+                destination.Dispose();
             }
-            br.Close();
-            br.Dispose();                                             //close source and destination
-            bw.Close();
-            bw.Dispose();
-            source.Close();
-            source.Dispose();
-            destination.Close();
-            destination.Dispose();
             return true;                                             //success
         }
 
@@ -112,20 +113,22 @@ namespace ZenleNix
             int bufferSize = 1024 * 1024;  //1 Mb
             using (FileStream fileStream = new FileStream(outputFilePath, FileMode.OpenOrCreate, FileAccess.Write, FileShare.ReadWrite))
             {
-                FileStream fs = new FileStream(inputFilePath, FileMode.Open, FileAccess.ReadWrite);
-                // The output is presized to the input length. Since it is opened with
-                // OpenOrCreate, this also cuts off any old tail when the existing file was longer
-                // than the new content.
-                fileStream.SetLength(fs.Length);
-                int bytesRead = -1;
-                byte[] bytes = new byte[bufferSize];
-
-                while ((bytesRead = fs.Read(bytes, 0, bufferSize)) > 0)
+                using (FileStream fs = new FileStream(inputFilePath, FileMode.Open, FileAccess.Read))
                 {
-                    fileStream.Write(bytes, 0, bytesRead);
+                    // The output is presized to the input length. Since it is opened with
+                    // OpenOrCreate, this also cuts off any old tail when the existing file was longer
+                    // than the new content.
+                    fileStream.SetLength(fs.Length);
+                    int bytesRead = -1;
+                    byte[] bytes = new byte[bufferSize];
+
+                    while ((bytesRead = fs.Read(bytes, 0, bufferSize)) > 0)
+                    {
+                        fileStream.Write(bytes, 0, bytesRead);
+                    }
+                    fs.Close();
+                    fs.Dispose();
                 }
-                fs.Close();
-                fs.Dispose();
                 fileStream.Close();
                 fileStream.Dispose();
             }
@@ -402,11 +405,11 @@ namespace ZenleNix
             Rectangle imgout = new Rectangle(x0, y0, img.Width, img.Height);
             if (e.Item.Selected == true)
             {
-                SolidBrush brushgreene = new SolidBrush(Color.PaleGreen);
-                e.Graphics.FillRectangle(brushgreene, Recct);
-                Brush brushdarkgreen = new SolidBrush(Color.DarkGreen);
-                Pen penToDrawWith = new Pen(brushdarkgreen, 3);
-                e.Graphics.DrawRectangle(penToDrawWith, Recct);
+                using (SolidBrush brushgreene = new SolidBrush(Color.PaleGreen))
+                    e.Graphics.FillRectangle(brushgreene, Recct);
+                using (Brush brushdarkgreen = new SolidBrush(Color.DarkGreen))
+                using (Pen penToDrawWith = new Pen(brushdarkgreen, 3))
+                    e.Graphics.DrawRectangle(penToDrawWith, Recct);
                 e.Graphics.DrawImage(img, imgout);
             }
             else
@@ -430,11 +433,11 @@ namespace ZenleNix
             Rectangle imgout = new Rectangle(x0, y0, img.Width, img.Height);
             if (e.Item.Selected == true)
             {
-                SolidBrush brushgreene = new SolidBrush(Color.PaleGreen);
-                e.Graphics.FillRectangle(brushgreene, Recct);
-                Brush brushdarkgreen = new SolidBrush(Color.DarkGreen);
-                Pen penToDrawWith = new Pen(brushdarkgreen, 2);
-                e.Graphics.DrawRectangle(penToDrawWith, Recct);
+                using (SolidBrush brushgreene = new SolidBrush(Color.PaleGreen))
+                    e.Graphics.FillRectangle(brushgreene, Recct);
+                using (Brush brushdarkgreen = new SolidBrush(Color.DarkGreen))
+                using (Pen penToDrawWith = new Pen(brushdarkgreen, 2))
+                    e.Graphics.DrawRectangle(penToDrawWith, Recct);
                 e.Graphics.DrawImage(img, imgout);
             }
             else

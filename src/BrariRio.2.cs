@@ -190,7 +190,7 @@ public partial class BrariRio : Form
                FileStream objFs = null;
                try{
                 //--Evite tout bloquage
-                objFs = new FileStream(nomFichier,FileMode.Open);
+                objFs = new FileStream(nomFichier,FileMode.Open,FileAccess.Read,FileShare.ReadWrite);
                     
                 //--Mémoire
                 if(OeuvreBox.Image != null){OeuvreBox.Image.Dispose();GC.Collect();}        
@@ -224,10 +224,8 @@ public partial class BrariRio : Form
                 objFs.Dispose();
                 
                }
-               catch (UnauthorizedAccessException) {OeuvreBox.Image=null;                 
-                                                    return;
-                                                    }
-               catch (IOException) {}
+               catch (UnauthorizedAccessException) {OeuvreBox.Image=null;}
+               catch (IOException) {if(objFs != null){objFs.Close();}Charger_Image_Invalide();}
                catch (ArgumentException) {if(objFs != null){objFs.Close();}Charger_Image_Invalide();}
                 
             }
@@ -316,7 +314,8 @@ public Image Padding_Reduce_Image(Image image, Color backColor, int height, int 
     var squareImage = new Bitmap(squareSize.Width, squareSize.Height);
     using (var graphics = Graphics.FromImage(squareImage))
     {
-        graphics.FillRectangle(new SolidBrush(backColor), 0, 0, squareSize.Width, squareSize.Height);
+        using (var brush = new SolidBrush(backColor))
+            graphics.FillRectangle(brush, 0, 0, squareSize.Width, squareSize.Height);
         // Offsets are half the leftover space on each axis. Integer division can shift an odd
         // leftover by one pixel.
         graphics.DrawImage(image, squareSize.Width / 2 - image.Width / 2, squareSize.Height / 2 - image.Height / 2, image.Width, image.Height);
@@ -334,6 +333,10 @@ try
     catch (Exception)
     {
         return null;
+    }
+    finally
+    {
+        squareImage.Dispose();
     }
 
 }
@@ -415,12 +418,16 @@ private void ResumeWorker()
                 // still keyed by its path so the item count matches the file count.
                 if(objFs.Length > 0 )
                 {    
+                    try{
                     // Create new bitmap
                     Bitmap originalImage = new Bitmap(objFs);
 
                     Image resizedImage = Padding_Reduce_Image(originalImage, backColor, 150, 150); //You can set specefic height as well (e.g. 50, 80, ...) and  Image.GetThumbnailImageAbort
+                    originalImage.Dispose();
 
                     imageList1.Images.Add(fileName,resizedImage);
+                    // A file that cannot be decoded gets the placeholder too
+                    }catch(ArgumentException){imageList1.Images.Add(fileName, Padding_Reduce_Image(Resources.Image_manquante_450px_1,backColor ,ImgH,ImgW));}
                     ListViewItem itemImg = new ListViewItem();
                     // Each item points at the image that was just added, so list and view indexes
                     // stay in step.
@@ -484,22 +491,25 @@ private void ResumeWorker()
             if (BackWorkerImagesSearch.CancellationPending && BackWorkerImagesSearch.IsBusy)
             { 
                 e.Cancel = true;
-                
+                objFs.Close();
                 return true;
             }
 
                 if(objFs.Length > 0 )
                 {    
+                    try{
                     // Create new bitmap
                     Bitmap originalImage = new Bitmap(objFs);
                     
 
                     Image resizedImage = Padding_Reduce_Image(originalImage, backColor, 150, 150); 
+                    originalImage.Dispose();
                     
-                    
-                    // Good images are keyed by file name only, while zero-length files are keyed
-                    // by the full path. The viewer tooltips show these keys as they are.
+                    // Good images are keyed by file name only, while zero-length files and files
+                    // that cannot be decoded are keyed by the full path. The viewer tooltips show
+                    // these keys as they are.
                     imageList3.Images.Add(aChe,resizedImage);
+                    }catch(ArgumentException){imageList3.Images.Add(fileName, Resources.Image_manquante_450px_1);}
                     
                     }else{
                     
@@ -556,13 +566,17 @@ private bool ChargerImagelist(string directory, System.ComponentModel.Background
              
                 if(objFs.Length > 0 )
                 {    
+                    try{
                     // Create new bitmap
                     Bitmap originalImage = new Bitmap(objFs);
 
                     Image resizedImage = Padding_Reduce_Image(originalImage, backColor, 150, 150); 
+                    originalImage.Dispose();
 
                     // The key is the bare file name, and ChargerViewer uses it as the tooltip.
                     imageList1.Images.Add(aChe,resizedImage);
+                    // A file that cannot be decoded gets the placeholder, as a zero-length one does
+                    }catch(ArgumentException){imageList1.Images.Add(fileName, Resources.Image_manquante_450px_1);}
                 
                 }else{
                     

@@ -252,6 +252,9 @@ namespace ZenleNix
 				LogoImg.Image = null;
 			} catch (FileNotFoundException ) {
 				LogoImg.Image = null;
+			} catch (Exception ex) when (ex is ArgumentException || ex is OutOfMemoryException) {
+				// An empty setting or a file that is not an image
+				LogoImg.Image = null;
 			}
 			String cheminImages;
 			cheminImages="";
@@ -544,8 +547,9 @@ namespace ZenleNix
         		try {
         			String nomImage = Path.Combine(arbreRepertoire.Nodes[0].Text, Node_Select_text);
 					// The file is opened only to read its length. A zero-byte file is treated as
-					// an invalid image, and a missing file falls into the catch blocks below.
-					FileStream Fichier = new FileStream(nomImage, FileMode.Open);
+					// an invalid image, and a missing or unreadable file falls into the catch blocks
+					// below.
+					FileStream Fichier = new FileStream(nomImage, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
 					long taille = Fichier.Length;
         			Fichier.Close();
         			Fichier.Dispose();
@@ -593,7 +597,7 @@ namespace ZenleNix
          					return;
 						}
     				}
-				} catch (FileNotFoundException ) {
+				} catch (Exception ex) when (ex is FileNotFoundException || ex is UnauthorizedAccessException) {
 					Charger_Image_Invalide();
 					ImageValide = false;
 					Charge_Donnees();

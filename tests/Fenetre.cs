@@ -31,6 +31,7 @@ namespace ZenleNix.Tests
             Ecrit_Config("Choix_Init_Cat", "Faux");
             Ecrit_Config("NomAuteur", "Auteur");
             Ecrit_Config("ActifCat", "");
+            Ecrit_Config("ImgLogo", "");
             return images;
         }
 

@@ -34,7 +34,9 @@ namespace ZenleNix.Tests
             Fenetre.Sql("INSERT INTO Items (REF, Titre, Serie, Annee, Tag1, Couleur1, DimensionV, DimensionH, Collection) VALUES (1, 'Vase', 'portraits', 2020, 'bleu', 'Rouge', 50, 70, 'Co{}')");
             using (BrariRio f = Fenetre.Ouvrir())
             {
-                Fenetre.Selectionne(f, 0);
+                // L'image est ouverte par un autre programme pendant qu'on la choisit
+                using (new FileStream(Path.Combine(images, "000001_Vase.jpg"), FileMode.Open))
+                    Fenetre.Selectionne(f, 0);
                 Assert.Equal(new[] { "000001", "Vase", "portraits", "2020", "bleu", "Rouge", "50", "70" },
                     new[] { "RefTxt", "Titre", "Serie", "Annee", "Tag1Txt", "Couleur1Txt", "DimVLabel", "DimHLabel2" }.Select(c => Texte(f, c)));
                 Assert.Equal(Color.Red, Outils.Champ<PictureBox>(f, "IconeCouleur1").BackColor);
