@@ -21,6 +21,8 @@ namespace ZenleNix
 
 
         public static bool FlagSequence = false;
+        // Set by BackWorkerBdD_RunWorkerCompleted when the import worker failed.
+        private bool FlagEchecImport = false;
 
 
 
@@ -47,6 +49,9 @@ namespace ZenleNix
                 saveFileDialog1.InitialDirectory = Repertoire.Trim();
 
             DialogResult resultInfo1 = saveFileDialog1.ShowDialog();
+            // A cancelled dialog writes nothing, so the catalogue keeps its unsaved state.
+            if (resultInfo1 == DialogResult.Cancel)
+                return;
 
             if (resultInfo1 == DialogResult.OK)
             {
@@ -76,6 +81,10 @@ namespace ZenleNix
                 DataPath = Liens_Datas();
 
                 bool resultInfo2 = Enr_Catalogue(DataPath, saveFileDialog1.FileName.ToString());
+                // A catalogue that could not be written is not marked as saved, and the files
+                // an existing one refers to are not offered for deletion.
+                if (!resultInfo2)
+                    return;
 
                 string LeFichier = Path.GetFileName(saveFileDialog1.FileName);
 
@@ -86,15 +95,14 @@ namespace ZenleNix
                 NomFichier = saveFileDialog1.FileName.Substring(0, posExtension - ".zcat".Length);
                 NomFichier = Path.GetFileName(NomFichier);
                 List<string> cleanlist = new List<string>();
-                // Earlier .zpref and .zdb files whose names contain the catalogue's base name are
-                // offered for deletion, keeping only the pair just written. The test is a
-                // substring match, so files of another catalogue whose name contains this one,
-                // such as "cat2" for "cat", are listed too.
+                // Earlier .zpref and .zdb files whose names are the catalogue's base name followed
+                // by "_" are offered for deletion, keeping only the pair just written. Only the
+                // file name is tested, so a folder named after the catalogue lists no other files.
                 string[] GetPreFile = Directory.GetFiles(cleanpath, "*.zpref");
                 string[] GetBddFile = Directory.GetFiles(cleanpath, "*.zdb");
                 foreach (string fic in GetPreFile)
                 {
-                    if (fic.Contains(NomFichier))
+                    if (Path.GetFileName(fic).StartsWith(NomFichier + "_"))
                     {
                         if (fic != PathConfig)
                             cleanlist.Add(fic);
@@ -103,7 +111,7 @@ namespace ZenleNix
 
                 foreach (string fic in GetBddFile)
                 {
-                    if (fic.Contains(NomFichier))
+                    if (Path.GetFileName(fic).StartsWith(NomFichier + "_"))
                     {
                         if (fic != PathBdD)
                             cleanlist.Add(fic);
@@ -130,8 +138,6 @@ namespace ZenleNix
                     }
                 }
             }
-            // This runs even when the dialog was cancelled, so the recent list and the title use
-            // whatever file name the dialog holds.
             try
             {
                 MyMruList.AddFile(saveFileDialog1.FileName);
@@ -267,8 +273,16 @@ namespace ZenleNix
             else
             {
                 
-                Ecrit_Config("ActifCat", NomFichier);
                 DataPath = Read_Config_File(NomFichier);
+                // A file that could not be read or lacks one of the catalogue's paths is not
+                // opened; the current catalogue stays active.
+                if (!DataPath.ContainsKey("ActivePref") || !DataPath.ContainsKey("ActiveBdD") || !DataPath.ContainsKey("PathCatalogue"))
+                {
+                    FlexibleMessageBox.Show("Le fichier " + NomFichier + " n'est pas un catalogue conforme.", "Chargement de catalogue", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                    FlagSequence = false;
+                    return;
+                }
+                Ecrit_Config("ActifCat", NomFichier);
                 string ActivePref = DataPath["ActivePref"];
                 string ActiveBdD = DataPath["ActiveBdD"];
                 PathCatalogue = DataPath["PathCatalogue"];
@@ -328,23 +342,29 @@ namespace ZenleNix
             string ActifCat = "";
             openFileDialog1.Filter = "Catalogue files (*.zcat)|*.zcat|All files (*.*)|*.*";
             openFileDialog1.FileName = "";
+            // The dialog opens in the current image folder.
+            string Repertoire = Lit_Config("PathCatalogue");
+            if (Repertoire != "" && Repertoire != null)
+                openFileDialog1.InitialDirectory = Repertoire.Trim();
             DialogResult resultInfo = openFileDialog1.ShowDialog();
-            // The initial directory is set only after the dialog has been shown, so it applies to
-            // the next opening, not this one.
             if (resultInfo == DialogResult.Cancel)
                 return;
             DataTable dtImportedItems = new DataTable();
             DataTable dtImportedTitle = new DataTable();
-            string Repertoire = Lit_Config("PathCatalogue");
-            if (Repertoire != "" && Repertoire != null)
-                openFileDialog1.InitialDirectory = Repertoire.Trim();
 
             if (resultInfo == DialogResult.OK)
             {
                 SortedList<string, string> DataPath = new SortedList<string, string>();
+                DataPath = Read_Config_File(openFileDialog1.FileName);
+                // A file that could not be read or lacks one of the catalogue's paths is not
+                // opened; the current catalogue stays active.
+                if (!DataPath.ContainsKey("ActivePref") || !DataPath.ContainsKey("ActiveBdD") || !DataPath.ContainsKey("PathCatalogue"))
+                {
+                    FlexibleMessageBox.Show("Le fichier " + openFileDialog1.FileName + " n'est pas un catalogue conforme.", "Chargement de catalogue", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                    return;
+                }
                 Supp_Config("PathCatalogue");
                 Ecrit_Config("ActifCat", openFileDialog1.FileName);
-                DataPath = Read_Config_File(openFileDialog1.FileName);
                 string PathCatalogue = DataPath["PathCatalogue"];
                 Ecrit_Config("PathCatalogue", PathCatalogue);
                 Execute_Ouvre_Catalogue(DataPath);
@@ -523,9 +543,12 @@ namespace ZenleNix
 
             finally
             {
-                sw.Flush();
-                sw.Dispose();
-                sw.Close();
+                if (sw != null)
+                {
+                    sw.Flush();
+                    sw.Dispose();
+                    sw.Close();
+                }
             }
 
             return returncode;
@@ -583,9 +606,9 @@ namespace ZenleNix
         }
 
         /// <summary>
-        /// Writes the table as comma-separated text, header first. Values are joined without
-        /// quoting, so a comma inside a value adds a column when the file is read back by
-        /// Import_CSV.
+        /// Writes the table as comma-separated text, header first. A value holding a comma or
+        /// starting with '"' is written between quotes, its quotes doubled, so Import_CSV reads
+        /// it back whole.
         /// </summary>
         private bool Export_CSV(System.Data.DataTable MaTable, string NomCSV)
         {
@@ -601,7 +624,7 @@ namespace ZenleNix
                 csv.Append(string.Join(",", MaTable.Columns.Cast<DataColumn>().Select(column => column.ColumnName).ToList()) + "\n");
 
                 //Rows
-                MaTable.AsEnumerable().ToList().ForEach(row => csv.Append(string.Join(",", row.ItemArray) + "\n"));
+                MaTable.AsEnumerable().ToList().ForEach(row => csv.Append(string.Join(",", row.ItemArray.Select(v => v.ToString()).Select(v => v.Contains(",") || v.StartsWith("\"") ? "\"" + v.Replace("\"", "\"\"") + "\"" : v)) + "\n"));
                 string result = csv.ToString();
                 sw = new StreamWriter(new FileStream(NomCSV, FileMode.Create, FileAccess.Write));
                 sw.Write(result);
@@ -618,9 +641,12 @@ namespace ZenleNix
 
             finally
             {
-                sw.Flush();
-                sw.Dispose();
-                sw.Close();
+                if (sw != null)
+                {
+                    sw.Flush();
+                    sw.Dispose();
+                    sw.Close();
+                }
             }
 
             return returncode;
@@ -647,7 +673,7 @@ namespace ZenleNix
         /// <summary>
         /// Reads a "key;value" file into a sorted list. Only the first two fields of each line are
         /// kept, so a value containing ';' is cut at it, and a repeated key throws on Add, which is
-        /// caught below and ends reading with the keys loaded so far.
+        /// caught below: the error is shown and the list is returned empty.
         /// </summary>
         private SortedList<string, string> Read_Config_File(string NomCSV)
         {
@@ -681,10 +707,10 @@ namespace ZenleNix
             }
             catch (Exception)
             {
-                string message = "Le fichier " + NomCSV + " est introuvable";
+                string message = "Le fichier " + NomCSV + " est introuvable ou non conforme";
                 string caption = "Importation";
                 DialogResult result = FlexibleMessageBox.Show(message, caption, MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
-
+                DataContent.Clear();
 
             }
             finally
@@ -727,7 +753,7 @@ namespace ZenleNix
                     DataContent["ActivePref"] = Path.Combine(cleanpath, cleanfile);
                     DataPathUpdated = true;
                 }
-                if (!File.Exists(DataContent["ActifCat"]))
+                if (DataContent.ContainsKey("ActifCat") && !File.Exists(DataContent["ActifCat"]))
                 {
                     string cleanfile = Path.GetFileName(DataContent["ActifCat"]);
                     Console.WriteLine(cleanpath + cleanfile);
@@ -775,14 +801,23 @@ namespace ZenleNix
         private void Charge_BdD(string ConfigPath)
         {
             DataTable dtImportedItems = new DataTable();
+            bool returncode = true;
 
             // We read the file and put it's content in a datatable
-            dtImportedItems = Import_CSV(ConfigPath, true);
-            // and import it
-            bool returncode = Save_Import_Table(dtImportedItems);
+            try
+            {
+                dtImportedItems = Import_CSV(ConfigPath, true);
+                // and import it
+                returncode = Save_Import_Table(dtImportedItems);
+            }
+            catch (Exception)
+            {
+                // Import_CSV has shown why the file could not be read; nothing was imported.
+            }
 
-            // Save_Import_Table only returns false, so this branch is the one taken after every
-            // import and the error message below is not reached through it.
+            // returncode is true when the file could not be read or the import failed; its rows
+            // were then rolled back, so the records and the active database path stay as they
+            // were.
             if (!returncode)
 
             {
@@ -800,9 +835,9 @@ namespace ZenleNix
         }
 
         /// <summary>
-        /// Reads a comma-separated file into a table of string columns. Fields are split on every
-        /// comma with no quoting, so a value containing a comma moves every later field one column
-        /// along; a data line with fewer fields than the header throws IndexOutOfRangeException.
+        /// Reads a comma-separated file into a table of string columns. Fields are split by
+        /// Champs_CSV, so a quoted value keeps its commas; a data line with fewer fields than the
+        /// header throws IndexOutOfRangeException.
         /// </summary>
         private static DataTable Import_CSV(string NomCSV, bool hasHeader)
         {
@@ -817,7 +852,7 @@ namespace ZenleNix
                     string inputLine = string.Empty;
 
                     //First line contains the headers & no date
-                    string[] headers = sr.ReadLine().Split(new char[] { ',' });
+                    string[] headers = Champs_CSV(sr.ReadLine());
                     DataRow dr = ImportTable.NewRow();
                     for (int i = 0; i < headers.Length; i++)
                     {
@@ -844,8 +879,8 @@ namespace ZenleNix
                     //remaining lines contains the data, skip file header lines
                     while ((inputLine = sr.ReadLine()) != null)
                     {
-                        //Split a line on commas
-                        string[] columns = inputLine.Split(new char[] { ',' });
+                        //Split a line on the commas outside quotes
+                        string[] columns = Champs_CSV(inputLine);
                         dr = ImportTable.NewRow();
                         // Blank lines are skipped; the row created just above is discarded, not
                         // added.
@@ -877,18 +912,50 @@ namespace ZenleNix
                 string message = "Le fichier " + NomCSV + " est introuvable";
                 string caption = "Importation";
                 DialogResult result = FlexibleMessageBox.Show(message, caption, MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
-                // The message is shown and the exception is rethrown, so the caller's opening
-                // sequence stops here.
+                // The message is shown and the exception is rethrown, so Charge_BdD takes its
+                // failure branch.
                 throw ex;
 
             }
             finally
             {
-
-                sr.Dispose();
-                sr.Close();
+                if (sr != null)
+                {
+                    sr.Dispose();
+                    sr.Close();
+                }
             }
             return ImportTable;
+        }
+
+        /// <summary>
+        /// Splits a line written by Export_CSV on its commas. A field that starts with '"' runs to
+        /// the next single '"', and "" inside it stands for one '"'; other fields are kept as
+        /// they are.
+        /// </summary>
+        private static string[] Champs_CSV(string ligne)
+        {
+            List<string> champs = new List<string>();
+            StringBuilder champ = new StringBuilder();
+            bool entreGuillemets = false;
+            for (int i = 0; i < ligne.Length; i++)
+            {
+                if (entreGuillemets && ligne[i] == '"' && i + 1 < ligne.Length && ligne[i + 1] == '"')
+                    champ.Append(ligne[++i]);
+                else if (entreGuillemets && ligne[i] == '"')
+                    entreGuillemets = false;
+                else if (!entreGuillemets && ligne[i] == '"' && champ.Length == 0)
+                    entreGuillemets = true;
+                else if (!entreGuillemets && ligne[i] == ',')
+                {
+                    champs.Add(champ.ToString());
+                    champ.Clear();
+                }
+                else
+                    champ.Append(ligne[i]);
+            }
+            champs.Add(champ.ToString());
+            return champs.ToArray();
         }
         #endregion
         #region Selection_Donnees
@@ -957,9 +1024,9 @@ namespace ZenleNix
             // failed) by the time this method returns.
             BackWorkerBdD.RunWorkerAsync(ImportedTable);
             frmPgBar.ShowDialog();
-            // This always returns false once the progress form has closed, whatever the worker
-            // did; Charge_BdD treats false as the branch that records the database path.
-            return false;
+            // True when the worker failed; Charge_BdD treats false as the branch that records the
+            // database path.
+            return FlagEchecImport;
 
 
         }
@@ -967,7 +1034,8 @@ namespace ZenleNix
         /// <summary>
         /// Runs on the worker thread. The table must carry every column named in the INSERT below,
         /// or reading a missing column throws an ArgumentException and the worker ends with an
-        /// error, after the Items table has already been emptied.
+        /// error; the delete and the inserts are one transaction, rolled back when the connection
+        /// is closed without commit.
         /// </summary>
         private void BackWorkerBdD_DoWork(object sender, DoWorkEventArgs e)
         {
@@ -982,23 +1050,17 @@ namespace ZenleNix
             frmPgBar.SetChargeLabel("Catalogue...");
             frmPgBar.SetEtapeLabel("Chargement des données");
 
+            // The connection opened by Save_Import_Table is closed before this one replaces it.
+            connexion.Close();
             connexion = CreateConnection();
+            SQLiteTransaction transaction = connexion.BeginTransaction();
 
             using (SQLiteCommand cmd = connexion.CreateCommand())
             {
                 // Every existing item is deleted before any new row is inserted, so the database
-                // holds only the imported catalogue; if an insert fails part way, the rows
-                // inserted so far stay and the earlier ones are gone.
+                // holds only the imported catalogue; if an insert fails part way, the transaction
+                // is not committed and the earlier rows come back.
                 cmd.CommandText = "DELETE FROM Items";
-                cmd.ExecuteNonQuery();
-
-            }
-            using (SQLiteCommand cmd = connexion.CreateCommand())
-            {
-                // VACUUM rebuilds the database file to reclaim the space freed by the delete;
-                // SQLite refuses it inside an open transaction, so it has to run as its own
-                // command here.
-                cmd.CommandText = "vacuum;";
                 cmd.ExecuteNonQuery();
 
             }
@@ -1034,7 +1096,7 @@ namespace ZenleNix
                 // holds the command for the last imported row.
                 itemsTableAdapter.InsertCommand = cmd;
 
-                this.Validate();
+                this.Invoke(new MethodInvoker(() => { this.Validate(); }));
 
                 cmd.ExecuteNonQuery();
 
@@ -1043,6 +1105,16 @@ namespace ZenleNix
                 // which is how the progress form is updated without touching it from this thread.
                 BackWorkerBdD.ReportProgress(PGValue);
 
+
+            }
+            transaction.Commit();
+            using (SQLiteCommand cmd = connexion.CreateCommand())
+            {
+                // VACUUM rebuilds the database file to reclaim the space freed by the delete;
+                // SQLite refuses it inside an open transaction, so it has to run as its own
+                // command here.
+                cmd.CommandText = "vacuum;";
+                cmd.ExecuteNonQuery();
 
             }
             
@@ -1066,7 +1138,10 @@ namespace ZenleNix
         private void BackWorkerBdD_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             // Closing the form ends the ShowDialog call in Save_Import_Table, which lets the
-            // opening sequence continue. This runs on both success and failure.
+            // opening sequence continue. This runs on both success and failure; after a failure,
+            // closing the connection rolls the import back.
+            FlagEchecImport = e.Error != null;
+            connexion.Close();
             frmPgBar.Close();
 
 

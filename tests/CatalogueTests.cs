@@ -14,6 +14,7 @@ namespace ZenleNix.Tests
             string images = Fenetre.Preparer("000001_Vase.jpg");
             string dossier = Path.GetDirectoryName(images);
             Fenetre.Sql("INSERT INTO Items (REF, Titre) VALUES (1, 'Vase'), (2, 'Pot')");
+            Fenetre.Sql("INSERT INTO Items (REF, Titre, Collection) VALUES (3, 'Nature morte, fleurs', 'Privée')");
             Fenetre.Ecrit_Config("SerieComboList", "Fleurs,Visages");
             string zcat = Path.Combine(dossier, "expo.zcat");
             using (BrariRio f = Fenetre.Ouvrir())
@@ -32,6 +33,7 @@ namespace ZenleNix.Tests
                 Outils.Appel(f, "Ouvrir_Cat", zcat);
                 Fenetre.Attendre(f);
                 Assert.Equal("Pot", Fenetre.Sql("SELECT Titre FROM Items WHERE REF = 2"));
+                Assert.Equal("Privée", Fenetre.Sql("SELECT Collection FROM Items WHERE REF = 3"));
                 Assert.Equal("Fleurs,Visages", Outils.Appel(f, "Lit_Config", "SerieComboList"));
 
                 // Nouveau catalogue : on choisit le dossier des images dans InitForm et on valide
@@ -52,6 +54,62 @@ namespace ZenleNix.Tests
                 Fenetre.Sql("INSERT INTO Items (REF, Titre) VALUES (1, 'Vase')");
                 Fenetre.Selectionne(f, 0);
                 Assert.Equal("Vase", Outils.Champ<TextBox>(f, "ModifTitre").Text);
+            }
+        }
+
+        [Fact]
+        public void Enregistrer_Sous_Annule_N_Ecrit_Rien_Et_Ne_Propose_Que_Ses_Fichiers()
+        {
+            string images = Fenetre.Preparer("000001_Vase.jpg");
+            string expo = Path.Combine(Path.GetDirectoryName(images), "expo");
+            Directory.CreateDirectory(expo);
+            File.WriteAllText(Path.Combine(expo, "autre_000000.zdb"), "");
+            File.WriteAllText(Path.Combine(expo, "expo_000000.zdb"), "");
+            using (BrariRio f = Fenetre.Ouvrir())
+            {
+                Fenetre.Ecrit_Config("DoitSauvegarder", "Vrai");
+                Fenetre.Choisir_Fichier(null);
+                Outils.Appel(f, "Enregistrer_Cat_Sous");
+                Assert.Equal("Vrai", Outils.Appel(f, "Lit_Config", "DoitSauvegarder"));
+
+                // Dans un dossier au nom du catalogue, seuls ses anciens fichiers sont proposés
+                Fenetre.Choisir_Fichier(Path.Combine(expo, "expo.zcat"));
+                Outils.Repondre("Yes");
+                Outils.Appel(f, "Enregistrer_Cat_Sous");
+                Assert.False(File.Exists(Path.Combine(expo, "expo_000000.zdb")));
+                Assert.True(File.Exists(Path.Combine(expo, "autre_000000.zdb")));
+            }
+        }
+
+        [Fact]
+        public void Un_Catalogue_Non_Conforme_Laisse_Les_Fiches_Et_La_Base_Active()
+        {
+            string images = Fenetre.Preparer("000001_Vase.jpg");
+            string dossier = Path.GetDirectoryName(images);
+            Fenetre.Sql("INSERT INTO Items (REF, Titre) VALUES (1, 'Vase')");
+            Fenetre.Ecrit_Config("DoitSauvegarder", "Faux");
+            Fenetre.Ecrit_Config("ActiveBdD", "avant.zdb");
+            string zcat = Path.Combine(dossier, "expo.zcat"), zdb = Path.Combine(dossier, "expo_1.zdb"), zpref = Path.Combine(dossier, "expo_1.zpref");
+            File.WriteAllText(zcat, "ActiveBdD;" + zdb + "\nActivePref;" + zpref + "\nPathCatalogue;" + images + "\n");
+            File.WriteAllText(zpref, "NomAuteur;Auteur\n");
+            using (BrariRio f = Fenetre.Ouvrir())
+            {
+                // Une base sans toutes ses colonnes, puis une base absente
+                File.WriteAllText(zdb, "REF,Titre\n2,Pot\n");
+                Outils.Repondre("OK");
+                Outils.Appel(f, "Ouvrir_Cat", zcat);
+                Fenetre.Attendre(f);
+                File.Delete(zdb);
+                Outils.Repondre("OK", "OK");
+                Outils.Appel(f, "Ouvrir_Cat", zcat);
+                Fenetre.Attendre(f);
+                Assert.Equal("Vase", Fenetre.Sql("SELECT Titre FROM Items WHERE REF = 1"));
+                Assert.Equal("avant.zdb", Outils.Appel(f, "Lit_Config", "ActiveBdD"));
+
+                // Un fichier qui n'est pas un catalogue n'est pas ouvert
+                Outils.Repondre("OK");
+                Outils.Appel(f, "Ouvrir_Cat", zpref);
+                Assert.Equal(zcat, Outils.Appel(f, "Lit_Config", "ActifCat"));
             }
         }
     }

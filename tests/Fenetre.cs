@@ -98,5 +98,17 @@ namespace ZenleNix.Tests
             });
             Outils.Appel(f, "IconRep_Click", f, EventArgs.Empty);
         }
+
+        /// <summary>Répond à la prochaine boîte de fichier : ce chemin, ou Annuler si null.</summary>
+        public static void Choisir_Fichier(string chemin)
+        {
+            Outils.Plus_Tard(() =>
+            {
+                Form dlg = Application.OpenForms.Cast<Form>().Last(x => x.Visible);
+                if (chemin == null) { dlg.CancelButton.PerformClick(); return; }
+                dlg.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = chemin;
+                dlg.AcceptButton.PerformClick();
+            });
+        }
     }
 }
