@@ -77,8 +77,8 @@ namespace ZenleNix
             Parallel.ForEach(strTest_string_tabable, fichier =>
             {
                 FileInfo info = new System.IO.FileInfo(fichier);
-                // Length is in bytes, so any file over 500000 bytes counts as heavy.
-                if (info.Length > 500000)
+                // Length is in bytes, so any file over 650 Ko (665600 bytes) counts as heavy.
+                if (info.Length > 650 * 1024)
                 {
                     Interlocked.Increment(ref iPoids);
                 }
@@ -87,16 +87,18 @@ namespace ZenleNix
                 // opened.
                 if (info.Length > 0)
                 {
-                    FileStream fs = new System.IO.FileStream(fichier, FileMode.Open, FileAccess.Read);
-                    Image img = Image.FromStream(fs);
-
-                    // One dimension over 1200 is enough to flag a file. For example, 1600x900
-                    // counts.
-                    if (img.Width > 1200 || img.Height > 1200)
+                    // The stream and the image are released even when decoding throws.
+                    using (FileStream fs = new System.IO.FileStream(fichier, FileMode.Open, FileAccess.Read))
+                    using (Image img = Image.FromStream(fs))
                     {
-                        Interlocked.Increment(ref iTaille);
+                        // One dimension over 1200 is enough to flag a file. For example, 1600x900
+                        // counts.
+                        if (img.Width > 1200 || img.Height > 1200)
+                        {
+                            Interlocked.Increment(ref iTaille);
+                        }
+                        fs.Close();
                     }
-                    fs.Close();
                 }
                 else
                 {
@@ -472,6 +474,9 @@ namespace ZenleNix
 
             WarningPoidsLabel.Text = "";
             WarningPoidsLabel.Visible = false;
+
+            Warning0KoLabel.Text = "";
+            Warning0KoLabel.Visible = false;
             
             if (ChaineRep == "") return false;
             else
@@ -510,6 +515,17 @@ namespace ZenleNix
                     return false;
                 }
                 catch (System.IO.DirectoryNotFoundException)
+                {
+                    NbFicLabel.Text = "";
+                    return false;
+                }
+                // A path naming a file, or a folder that cannot be read, is not an image folder.
+                catch (System.IO.IOException)
+                {
+                    NbFicLabel.Text = "";
+                    return false;
+                }
+                catch (UnauthorizedAccessException)
                 {
                     NbFicLabel.Text = "";
                     return false;
@@ -561,6 +577,12 @@ namespace ZenleNix
                 // PathCatalogue.
                 SortedList<String, String> DataTest = new SortedList<string, string>();
                 DataTest = Read_Config_File(openFileDialog1.FileName);
+                if (!DataTest.ContainsKey("ActivePref") || !DataTest.ContainsKey("ActiveBdD") || !DataTest.ContainsKey("PathCatalogue"))
+                {
+                    FlexibleMessageBox.Show("Le fichier " + openFileDialog1.FileName + " n'est pas un catalogue conforme.", "Initialisation", MessageBoxButtons.OK, MessageBoxIcon.Hand,
+                    MessageBoxDefaultButton.Button1);
+                    return;
+                }
 
                 string TruePath = DataTest["ActivePref"];
                 string TrueFic = DataTest["ActiveBdD"];
@@ -621,10 +643,12 @@ namespace ZenleNix
             }
             catch (System.Exception)
             {
-                string strMessage = "Le fichier " + NomCSV + " est introuvable";
+                string strMessage = "Le fichier " + NomCSV + " est introuvable ou non conforme";
                 string caption = "Importation";
                 DialogResult result = FlexibleMessageBox.Show(strMessage, caption, MessageBoxButtons.OK, MessageBoxIcon.Hand,
                 MessageBoxDefaultButton.Button1);
+                // A file read only in part is not returned as a catalogue.
+                DataConfig.Clear();
             }
             finally
             {
@@ -669,7 +693,7 @@ namespace ZenleNix
                     ModifConfig = true;
                 }
 
-                if (!System.IO.File.Exists(DataConfig["ActifCat"]))
+                if (DataConfig.ContainsKey("ActifCat") && !System.IO.File.Exists(DataConfig["ActifCat"]))
                 {
                     string FichierTemp = Path.GetFileName(DataConfig["ActifCat"]);
                     System.Console.WriteLine(cheminOrigine + FichierTemp);

@@ -41,6 +41,13 @@ namespace ZenleNix.Tests
                 Fenetre.Choisir_Dossier(f, Dossier_Temp());
                 Assert.Equal("Aucune image dans ce répertoire", Outils.Champ<Label>(f, "NbFicLabel").Text);
                 Assert.False(Outils.Champ<Button>(f, "InitValidBtn").Enabled);
+
+                // Une image illisible est refermée ; un fichier n'est pas un dossier d'images
+                string c = Dossier_Temp();
+                File.WriteAllText(Path.Combine(c, "c.jpg"), "pas une image");
+                Fenetre.Choisir_Dossier(f, c);
+                File.Open(Path.Combine(c, "c.jpg"), FileMode.Open, FileAccess.Read, FileShare.None).Close();
+                Assert.False((bool)Outils.Appel(f, "Verif_Rep", Path.Combine(d, "a.jpg")));
             }
         }
             [Fact]
@@ -75,6 +82,21 @@ namespace ZenleNix.Tests
                 Assert.Equal(Path.Combine(d, "pref.csv"), lu["ActivePref"]);
                 Assert.Equal(zcat, lu["ActifCat"]);
                 Assert.Contains("PathCatalogue;" + d, File.ReadAllText(zcat));
+            }
+        }
+
+        [Fact]
+        public void Un_Fichier_Qui_N_Est_Pas_Un_Catalogue_Est_Refuse()
+        {
+            string zpref = Path.Combine(Dossier_Temp(), "expo_1.zpref");
+            File.WriteAllText(zpref, "NomAuteur;Auteur\n");
+            using (InitForm f = new InitForm("", ""))
+            {
+                f.Show();
+                Fenetre.Choisir_Fichier(zpref);
+                Outils.Repondre("OK");
+                Outils.Appel(f, "IconRepCat_Click", f, EventArgs.Empty);
+                Assert.Equal("", Outils.Champ<Label>(f, "InitRepCat").Text);
             }
         }
     }
