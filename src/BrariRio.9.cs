@@ -88,7 +88,7 @@ namespace ZenleNix
 
                 string LeFichier = Path.GetFileName(saveFileDialog1.FileName);
 
-                posExtension = saveFileDialog1.FileName.IndexOf(LeFichier);
+                posExtension = saveFileDialog1.FileName.LastIndexOf(LeFichier);
                 string cleanpath = saveFileDialog1.FileName.Substring(0, posExtension);
 
                 posExtension = saveFileDialog1.FileName.IndexOf(".zcat") + ".zcat".Length;
@@ -1156,7 +1156,7 @@ namespace ZenleNix
             {
             
             string file = Path.GetFileName(openFileDialog2.FileName);
-            int posCut = openFileDialog2.FileName.IndexOf(file);
+            int posCut = openFileDialog2.FileName.LastIndexOf(file);
             string cleanpath = openFileDialog2.FileName.Substring(0, posCut);
             string BggPath = Application.StartupPath;
             string SourceFile = System.IO.Path.Combine(cleanpath, file);
