@@ -247,9 +247,8 @@ namespace ZenleNix
             position_indexOf = nomfichier.IndexOf("_") + "_".Length;
             nomfichier = nomfichier.Substring(position_indexOf, nomfichier.Length - position_indexOf);
 
-                //on remove l'extension en dernière position
-            position_indexOf = nomfichier.IndexOf(".jpg") + ".jpg".Length;
-            nomfichier = nomfichier.Substring(0, position_indexOf - ".jpg".Length);
+                //on remove l'extension en dernière position, quelle qu'elle soit (.jpg, .JPG, .jpeg)
+            nomfichier = System.IO.Path.GetFileNameWithoutExtension(nomfichier);
 
             nomfichier = Moulinette_Marqueur(nomfichier, "Q{", "}");
             nomfichier = Moulinette_Supprime_TaillePix(nomfichier, "pix");
@@ -298,8 +297,13 @@ namespace ZenleNix
                 Debut = ChaineNom.Substring(0, position_indexOf);
                 Fin = ChaineNom.Substring(position_indexOf + Marqueur_Pixels.Length, ChaineNom.Length - (position_indexOf + Marqueur_Pixels.Length));
                 position_indexOf = Debut.LastIndexOf("_");
-                NouvelleChaine = Debut.Substring(0, position_indexOf);
-                ChaineNom = NouvelleChaine + Fin;
+                int taille;
+                // seule une taille ("_3000pix", ou "3000pix" en tête) est retirée, pas un mot qui contient le marqueur
+                if (int.TryParse(Debut.Substring(position_indexOf + 1), out taille))
+                {
+                    NouvelleChaine = Debut.Substring(0, Math.Max(position_indexOf, 0));
+                    ChaineNom = NouvelleChaine + Fin;
+                }
             }
             return ChaineNom;
         }
@@ -436,7 +440,7 @@ namespace ZenleNix
                         Validation = Element.IndexOf("co{");
                         if (Validation > -1) //> -1 = validation                    
                         {
-                            Element = Moulinette_Marqueur(ExtraireTableau[a].ToString(), "Co{", "}");
+                            Element = Moulinette_Marqueur(System.Text.RegularExpressions.Regex.Replace(ExtraireTableau[a].ToString(), "co\\{", "Co{", System.Text.RegularExpressions.RegexOptions.IgnoreCase), "Co{", "}");
                             DonneesFiche.Add("Collection", Element);
                             ValiNo = true;
                         }
@@ -450,7 +454,7 @@ namespace ZenleNix
                         Validation = Element.IndexOf("g{");
                         if (Validation > -1) //> -1 = validation 
                         {
-                            Element = Moulinette_Marqueur(ExtraireTableau[a].ToString(), "G{", "}");
+                            Element = Moulinette_Marqueur(System.Text.RegularExpressions.Regex.Replace(ExtraireTableau[a].ToString(), "g\\{", "G{", System.Text.RegularExpressions.RegexOptions.IgnoreCase), "G{", "}");
                             DonneesFiche.Add("Gisement", Element);
                             ValiNo = true;
                         }
@@ -590,7 +594,7 @@ namespace ZenleNix
                             {
                                 DonneesFiche.Remove("Nature");
                                 DonneesFiche.Add("Nature", ModifComboNat.GetItemText(ModifComboNat.Items[Sli]).Trim());
-                                ExtraireTableau.Remove(ExtraireTableau[1]);
+                                if (RemoveDiacritics(ExtraireTableau[1].ToString().ToLower()) == Element) ExtraireTableau.Remove(ExtraireTableau[1]); // retiré une seule fois
                             }
 
                         }
@@ -613,7 +617,7 @@ namespace ZenleNix
                             {
                                 DonneesFiche.Remove("Categorie");
                                 DonneesFiche.Add("Categorie", ModifComboCat.GetItemText(ModifComboCat.Items[Sli]).Trim());
-                                ExtraireTableau.Remove(ExtraireTableau[1]);
+                                if (RemoveDiacritics(ExtraireTableau[1].ToString().ToLower()) == Element) ExtraireTableau.Remove(ExtraireTableau[1]); // retiré une seule fois
                             }
 
                         }
@@ -636,7 +640,7 @@ namespace ZenleNix
                             {
                                 DonneesFiche.Remove("Serie");
                                 DonneesFiche.Add("Serie", ModifComboSerie.GetItemText(ModifComboSerie.Items[Sli]).Trim());
-                                ExtraireTableau.Remove(ExtraireTableau[1]);
+                                if (RemoveDiacritics(ExtraireTableau[1].ToString().ToLower()) == Element) ExtraireTableau.Remove(ExtraireTableau[1]); // retiré une seule fois
                             }
 
                         }

@@ -89,13 +89,14 @@ namespace ZenleNix
                 string file_fullpath = Path.Combine(arbreRepertoire.Nodes[0].Text, TextMemoNode);
 
                 string imtaille ="";
+                System.IO.FileStream fs = null;
                 
                 try
                 {
                     // The pixel size is the image's longer side: a 3000x2000 image gives
                     // "3000pix". If the file is missing or locked, the IOException leaves imtaille
                     // empty, so the "taille" slot adds just "_".
-                    System.IO.FileStream fs = new System.IO.FileStream(file_fullpath, System.IO.FileMode.Open);
+                    fs = new System.IO.FileStream(file_fullpath, System.IO.FileMode.Open);
            
                     Image image = Image.FromStream(fs);
 
@@ -108,15 +109,17 @@ namespace ZenleNix
                          imtaille = image.Height.ToString() + "pix";
                     }
 
+                    image.Dispose();
                     fs.Close();
                     fs.Dispose();
 
 
 
                 }
-                    catch (OutOfMemoryException)
+                    catch (Exception ex) when (ex is OutOfMemoryException || ex is ArgumentException)
                     {
-
+                        // An unreadable image closes its stream and takes the size of a bundled image.
+                        if (fs != null) fs.Close();
                         Image image = Properties.Resources.titre_site_2020;
                         if (image.Width > image.Height)
                         {
@@ -126,6 +129,7 @@ namespace ZenleNix
                         {
                             imtaille = image.Height.ToString() + "pix";
                         }
+                        image.Dispose();
                     }
                 catch (IOException)
                 {
@@ -804,7 +808,7 @@ namespace ZenleNix
             string validated = Lit_Config("ConfigValidated");
             if (validated == "Faux") return;
 
-            string racine = Lit_Config("PathCatalogue");
+            string racine = arbreRepertoire.Nodes[0].Text;
 
             var nouveau = PropNomFichierTxt.Text.Trim();
             var old_name = TextMemoNode.Trim();
@@ -888,8 +892,8 @@ namespace ZenleNix
 
                      string cheminorigine = Path.Combine(arbreRepertoire.Nodes[0].Text, TextMemoNode);
                      FileInfo f_in = new FileInfo(cheminorigine);
-                     // The target is built from the configured catalogue root, not from the folder
-                     // shown in the tree, so a rename can also move the file into that root.
+                     // The target is built in the folder shown in the tree, the file's own folder,
+                     // so the renamed node still points to the file.
                      string fileout = Path.Combine(racine, nouveau);
 
 
@@ -913,7 +917,7 @@ namespace ZenleNix
                                     TextMemoNode = nouveau;
                                 }
                             }
-                            catch (IOException)
+                            catch (IOException ex)
                             {
 
                                 {
@@ -925,12 +929,18 @@ namespace ZenleNix
                                     {
                                          pos1 = 0;
 
+                                        // An error other than a name already taken (a locked file,
+                                        // a missing folder) ends the tries: the file keeps its name.
+                                        if (!File.Exists(fileout))
+                                        {
+                                            JR.Utils.GUI.Forms.FlexibleMessageBox.Show("Le fichier n'a pas pu être renommé : \r\n" + ex.Message, "Enregistrement", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                                            return;
+                                        }
+
                                         // Each retry builds the next candidate from the base name:
                                         // "..._X.jpg" gives "..._X_(2).jpg", and if that also
                                         // clashes the "_(2)" is stripped back off, so the next try
-                                        // is "..._X_(3).jpg" and never "..._X_(2)_(3).jpg". The
-                                        // loop only ends when a move succeeds, so an IOException
-                                        // that is not a name clash keeps it going.
+                                        // is "..._X_(3).jpg" and never "..._X_(2)_(3).jpg".
                                         pos1 = fileout.IndexOf(".jpg") + ".jpg".Length;
                                         string nomfic = fileout.Substring(0, pos1 - ".jpg".Length);
 
@@ -942,8 +952,10 @@ namespace ZenleNix
                                             File.Move(f_in.FullName, fileout);
                                             test = true;
                                         }
-                                        catch (IOException)
+                                        catch (IOException exSuivant)
                                         {
+                                            ex = exSuivant;
+                                            if (!File.Exists(fileout)) continue;
                                             pos1 = 0;
                                             pos1 = fileout.IndexOf(".jpg") + ".jpg".Length;
                                             nomfic = fileout.Substring(0, pos1 - ".jpg".Length);
@@ -974,9 +986,9 @@ namespace ZenleNix
 
                             }
 
-                            // The tree node is renamed and reselected whether the first move, a
-                            // numbered retry or neither succeeded, so the node text follows
-                            // TextMemoNode and not the disk.
+                            // The tree node is renamed and reselected once the first move or a
+                            // numbered retry has succeeded, so the node text follows
+                            // TextMemoNode.
                             arbreRepertoire.SelectedNodes.Clear();
                             arbreRepertoire.Nodes[0].Nodes[IndexMemoNode].Text = TextMemoNode;
                             arbreRepertoire.SelectedNodes.Add(arbreRepertoire.Nodes[0].Nodes[IndexMemoNode]);

@@ -32,23 +32,22 @@ namespace ZenleNix
                     // On vérifie les données en entrée
                     int numFiche = CleCatalogue;
                     // For the numeric fields, text that parses is stored as is ("120" gives 120).
-                    // Empty text gives 0. Any other text, such as "12cm" or " 12 ", gives null,
-                    // which is written as NULL. A number outside the int range throws
-                    // OverflowException, which this catch does not handle.
+                    // Empty text gives 0. Any other text, such as "12cm" or " 12 ", or a number
+                    // outside the int range, gives null, which is written as NULL.
                     int? DimV;
                     try { DimV = int.Parse(ModifDimV.Text); }
-                    catch (FormatException) { DimV = null; if (ModifDimV.Text == "") DimV = 0; }
+                    catch (Exception ex) when (ex is FormatException || ex is OverflowException) { DimV = null; if (ModifDimV.Text == "") DimV = 0; }
 
                     // Uses the same rule as DimV: empty text gives 0, unparsable text gives null,
                     // and a number gives its value.
                     int? DimH;
                     try { DimH = int.Parse(ModifDimH.Text); }
-                    catch (FormatException) { DimH = null; if (ModifDimH.Text == "") DimH = 0; }
+                    catch (Exception ex) when (ex is FormatException || ex is OverflowException) { DimH = null; if (ModifDimH.Text == "") DimH = 0; }
 
                     // Uses the same rule as DimV, so an empty year is stored as 0, not NULL.
                     int? Annee;
                     try { Annee = int.Parse(ModifAnnee.Text); }
-                    catch (FormatException) { Annee = null; if (ModifAnnee.Text == "") Annee = 0; }
+                    catch (Exception ex) when (ex is FormatException || ex is OverflowException) { Annee = null; if (ModifAnnee.Text == "") Annee = 0; }
 
                     // The placeholder test reads the untrimmed Text. An empty box gives "T{}", but
                     // a box holding only spaces trims to "" and is then written as NULL by the
@@ -169,9 +168,8 @@ namespace ZenleNix
                     }
                     catch (Exception ex)
                     {
-                        // The two-argument Show puts the exception text in the window caption, and
-                        // the body reads only "La mise à jour a échoué".
-                        MessageBox.Show("La mise à jour a échoué", ex.ToString());
+                        // The body gives the cause under "La mise à jour a échoué.".
+                        MessageBox.Show("La mise à jour a échoué.\n" + ex.Message, "Enregistrement");
                     }
                     // on ferme la connexion
                     connexion.Close();
@@ -287,7 +285,7 @@ namespace ZenleNix
                     {
                         // The sequence update shows a message only on failure. Success is silent,
                         // and the dataset is not reloaded.
-                        MessageBox.Show("La mise à jour a échoué", ex.ToString());
+                        MessageBox.Show("La mise à jour a échoué.\n" + ex.Message, "Enregistrement");
                     }
                 } // fin traitement séquence
                 // on ferme la connexion
@@ -311,15 +309,15 @@ namespace ZenleNix
                     // null.
                     int? DimV = null;
                     try { DimV = int.Parse(ModifDimV.Text); }
-                    catch (FormatException) { DimV = null; if (ModifDimV.Text == "") DimV = 0; }
+                    catch (Exception ex) when (ex is FormatException || ex is OverflowException) { DimV = null; if (ModifDimV.Text == "") DimV = 0; }
 
                     int? DimH = null;
                     try { DimH = int.Parse(ModifDimH.Text); }
-                    catch (FormatException) { DimH = null; if (ModifDimH.Text == "") DimH = 0; }
+                    catch (Exception ex) when (ex is FormatException || ex is OverflowException) { DimH = null; if (ModifDimH.Text == "") DimH = 0; }
 
                     int? annee = null;
                     try { annee = int.Parse(ModifAnnee.Text); }
-                    catch (FormatException) { annee = null; if (ModifAnnee.Text == "") annee = 0; }
+                    catch (Exception ex) when (ex is FormatException || ex is OverflowException) { annee = null; if (ModifAnnee.Text == "") annee = 0; }
 
                     string titre = ModifTitre.Text.Trim();
                     // The placeholder rule is the same as for an update. An empty box is stored as
@@ -422,9 +420,8 @@ namespace ZenleNix
                     }
                     catch (Exception ex)
                     {
-                        // The exception text appears twice, once in the body after the message and
-                        // once as the caption.
-                        MessageBox.Show("La création de fiche a échoué." + ex.ToString(), ex.ToString());
+                        // The body gives the cause under the message.
+                        MessageBox.Show("La création de fiche a échoué.\n" + ex.Message, "Enregistrement");
                     }
                     // On ferme la connexion
                     connexion.Close();
@@ -567,7 +564,7 @@ namespace ZenleNix
                     }
                     catch (Exception ex)
                     {
-                        MessageBox.Show("La création de fiche a échoué." + ex.ToString(), ex.ToString());
+                        MessageBox.Show("La création de fiche a échoué.\n" + ex.Message, "Enregistrement");
                     }
                     // On ferme la connexion
                     connexion.Close();

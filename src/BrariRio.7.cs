@@ -33,7 +33,7 @@ namespace ZenleNix
             {
                 RECHERCHE_REF = int.Parse(SearchRefTxt.Text);
             }
-            catch (FormatException)
+            catch (Exception ex) when (ex is FormatException || ex is OverflowException)
             {
                 RECHERCHE_REF = null;
             }
@@ -41,11 +41,11 @@ namespace ZenleNix
              int? RECHERCHE_DIMENSIONV;
             try
             {
-                // Empty or non-numeric text throws FormatException and leaves the height filter
-                // off. Only FormatException is caught here.
+                // Empty or non-numeric text, or a number outside the int range, leaves the height
+                // filter off.
                 RECHERCHE_DIMENSIONV = int.Parse(SearchDimVTxt.Text);
             }
-            catch (FormatException)
+            catch (Exception ex) when (ex is FormatException || ex is OverflowException)
             {
                 RECHERCHE_DIMENSIONV = null;
                 // "Non renseigné" turns into 0 rather than null, so it keeps a filter on and looks
@@ -58,7 +58,7 @@ namespace ZenleNix
             {
                 RECHERCHE_DIMENSIONH = int.Parse(SearchDimHTxt.Text);
             }
-            catch (FormatException)
+            catch (Exception ex) when (ex is FormatException || ex is OverflowException)
             {
                 RECHERCHE_DIMENSIONH = null;
                 if (SearchDimHTxt.Text == "Non renseigné") RECHERCHE_DIMENSIONH = 0;
@@ -69,7 +69,7 @@ namespace ZenleNix
             {
                 MARGEERREUR = int.Parse(SearchMargeTxt.Text);
             }
-            catch (FormatException)
+            catch (Exception ex) when (ex is FormatException || ex is OverflowException)
             {
                 // An unreadable margin falls back to 0, which turns the size search into an exact
                 // match.
@@ -81,7 +81,7 @@ namespace ZenleNix
             {
                 RECHERCHE_ANNEE = int.Parse(SearchComboAnnee.Text);
             }
-            catch (FormatException)
+            catch (Exception ex) when (ex is FormatException || ex is OverflowException)
             {
                 RECHERCHE_ANNEE = null;
                 // As with the sizes, "Non renseigné" searches for year 0 instead of dropping the
@@ -272,7 +272,7 @@ namespace ZenleNix
             else // on a rien a montrer donc on reste sur l'arbre normal
             {
                 // With no match, the function hides the result view, disables both show/hide
-                // buttons and returns before the tree is rebuilt.
+                // buttons, closes the connection and returns before the tree is rebuilt.
                 SearchTreeView.Visible = false;
                 SearchImagesView.Visible = false;
                 CountSearchLabel.Visible = false;
@@ -280,6 +280,7 @@ namespace ZenleNix
                 AfficheRechercheBtn.Image = Properties.Resources.Afficher_disabled1;
                 MasqueRechercheBtn.Enabled = false;
                 MasqueRechercheBtn.Image = Properties.Resources.Masquer_disabled1;
+                connexion.Close();
                 return;
             }
 
@@ -357,7 +358,7 @@ namespace ZenleNix
             SearchTreeView.ExpandAll();
             SearchTreeView.SelectedNodes.Add(SearchTreeView.Nodes[0]);
 
-            // The connection is closed only on this path, when there is at least one result.
+            // With at least one result, the connection is closed once the tree is built.
             connexion.Close();
         }
 
@@ -438,11 +439,11 @@ namespace ZenleNix
                     int RECHERCHE_REF = int.Parse(SearchRefTxt.Text);
 
                     // Return pads the REF to six digits, so "42" becomes "000042". Text that is
-                    // not a number is cleared.
+                    // not a number, or out of the int range, is cleared.
                     SearchRefTxt.Text = String.Format("{0:000000}", RECHERCHE_REF);
 
                 }
-                catch (FormatException)
+                catch (Exception ex) when (ex is FormatException || ex is OverflowException)
                 {
                     SearchRefTxt.Text = "";
                 }
@@ -475,7 +476,8 @@ namespace ZenleNix
         
         /// <summary>
         /// Rescans the image folder, rebuilds the database and the tree, then restores the
-        /// selection and the window title. Nothing happens when the PathCatalogue setting is empty.
+        /// selection and the window title. When the PathCatalogue setting is empty, nothing is
+        /// reloaded and the preferences menu stays enabled.
         /// </summary>
         private void Refresh_All()
         {
@@ -618,6 +620,7 @@ namespace ZenleNix
                 }
 
             }
+            else PrefMenu.Enabled = true; // sans dossier, le menu reste actif pour en choisir un
         }
 
 
@@ -643,6 +646,7 @@ namespace ZenleNix
             string pathImage = Path.Combine(arbreRepertoire.Nodes[0].Text, TextMemoNode);// lis fichier
             Image image = Image.FromFile(pathImage);
             Console.WriteLine("Width: " + image.Width + ", Height: " + image.Height);
+            image.Dispose();
             System.IO.FileInfo fInfo = new System.IO.FileInfo(pathImage);
             string resInfo = fInfo.Length.ToString();
             Console.WriteLine(resInfo);

@@ -250,6 +250,7 @@ namespace ZenleNix
                 {
                     DimMax = img.Height + "pix";
                 }
+                img.Dispose();
                 fs.Close();
                 fs.Dispose();
             }
@@ -269,6 +270,7 @@ namespace ZenleNix
                 {
                     DimMax = img.Height + "pix";
                 }
+                img.Dispose();
             }
 
 
@@ -433,12 +435,19 @@ namespace ZenleNix
                         {
                         }
                     }
-                    catch (IOException)
+                    catch (IOException ex)
                     {
                         bool execution = false;
                         int indice = 2;
                         while (execution == false)
                         {
+                            // An error other than a name already taken (a locked file, a missing
+                            // folder) stops this file with a warning and returns null.
+                            if (!File.Exists(NewFichier))
+                            {
+                                MessageBox.Show("Le fichier " + NomAncienFichier + " n'a pas pu être renommé :\n" + ex.Message, "Enregistrement interrompu", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                                return null;
+                            }
                             // The cut is made at the first ".jpg" in the full path, so a folder or
                             // name that holds ".jpg" earlier would be cut there.
                             IndexTampon = NewFichier.IndexOf(".jpg") + ".jpg".Length;
@@ -450,8 +459,10 @@ namespace ZenleNix
                                 File.Move(OldFichier, NewFichier);
                                 execution = true;
                             }
-                            catch (IOException)
+                            catch (IOException exSuivant)
                             {
+                                ex = exSuivant;
+                                if (!File.Exists(NewFichier)) continue;
                                 IndexTampon = NewFichier.IndexOf(".jpg") + ".jpg".Length;
                                 Partie1Fic = NewFichier.Substring(0, IndexTampon - ".jpg".Length);
                                 IndexTampon = Partie1Fic.IndexOf("_(" + indice + ")") + ("_(" + indice + ")").Length;
@@ -520,7 +531,7 @@ namespace ZenleNix
             {
                 // The failure is shown and then rethrown. The connection is not closed on that
                 // path.
-                MessageBox.Show("La mise à jour a échoué", ex.ToString());
+                MessageBox.Show("La mise à jour a échoué.\n" + ex.Message, "Enregistrement");
                 throw;
             }
 
@@ -985,9 +996,10 @@ namespace ZenleNix
                         {
                             //Déterminer si la fiche est à l'envers ou à l'endroit si ses dimension ne sont pas rectangulaires.
 
+                            FileStream fs = null;
                             try
                             {
-                                FileStream fs = new FileStream(FileName, FileMode.Open);
+                                fs = new FileStream(FileName, FileMode.Open);
                                 Image img = Image.FromStream(fs);
 
                                 // A landscape image with a stored height above the stored width
@@ -1021,12 +1033,20 @@ namespace ZenleNix
                                         ListFicIndice.Add(ficName);
                                     }
                                 }
+                                img.Dispose();
                                 fs.Close();
                                 fs.Dispose();
 
                             }
+                            catch (Exception ex) when (ex is OutOfMemoryException || ex is ArgumentException)
+                            {
+                                // An unreadable image is left alone, since its orientation cannot
+                                // be checked; the next files are still processed.
+                                if (fs != null) fs.Close();
+                            }
                             catch (Exception)
                             {
+                                if (fs != null) fs.Close();
                                 throw;
                             }
 

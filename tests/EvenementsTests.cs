@@ -143,5 +143,43 @@ namespace ZenleNix.Tests
                 Assert.False(label.Font.Bold);
             }
         }
+
+        [Fact]
+        public void Renommage_D_Un_Fichier_Impossible_Passe_Au_Suivant()
+        {
+            using (BrariRio f = Ouvrir(new[] { "000001_Vase.jpg", "000002_Pot.jpg" }, 1, "Vase/Pot", 2, "Jarre"))
+            {
+                // "/" dans le titre : le dossier du nouveau nom n'existe pas
+                Fenetre.Selectionne(f, 0, 1);
+                Outils.Repondre("Yes", "OK");
+                Outils.Appel(f, "RenommageAutomatiqueToolStripMenuItem_Click", f, EventArgs.Empty);
+                Assert.Equal(new[] { "000001_Vase.jpg", "000002_Jarre.jpg" },
+                    Directory.GetFiles(Fenetre.Racine(f).Text).Select(Path.GetFileName).OrderBy(n => n));
+            }
+        }
+
+        [Fact]
+        public void Inversion_Passe_Une_Image_Illisible()
+        {
+            using (BrariRio f = Ouvrir(new[] { "000001_Vide.jpg", "000002_Pot.jpg" }, 1, "Vide", 2, "Pot"))
+            {
+                File.WriteAllBytes(Path.Combine(Fenetre.Racine(f).Text, "000001_Vide.jpg"), new byte[0]);
+                Fenetre.Sql("UPDATE Items SET DimensionV = 70, DimensionH = 50");
+                Fenetre.Selectionne(f, 0, 1);
+                Outils.Appel(f, "Icon_Inversion_Click", f, EventArgs.Empty);
+                Assert.Equal("70x50 50x70", Fenetre.Sql("SELECT group_concat(d, ' ') FROM (SELECT DimensionV || 'x' || DimensionH AS d FROM Items ORDER BY REF)"));
+            }
+        }
+
+        [Fact]
+        public void Rafraichir_Sans_Dossier_Laisse_Les_Preferences_Actives()
+        {
+            using (BrariRio f = Ouvrir(new[] { "000001_Vase.jpg" }))
+            {
+                Fenetre.Ecrit_Config("PathCatalogue", "");
+                Outils.Appel(f, "RefreshTree_Click", f, EventArgs.Empty);
+                Assert.True(Outils.Champ<ToolStripMenuItem>(f, "PrefMenu").Enabled);
+            }
+        }
     }
 }

@@ -32,6 +32,7 @@ namespace ZenleNix.Tests
             using (BrariRio f = Ouvrir("000001_Vase.jpg", "000001_Vase_Verso.jpg"))
             {
                 LinkLabel lien = Outils.Champ<LinkLabel>(f, "PropNomFichierTxt");
+                Fenetre.Ecrit_Config("PathCatalogue", Path.GetDirectoryName(Fenetre.Racine(f).Text)); // le fichier reste dans le dossier de l'arbre
                 Fenetre.Selectionne(f, 0);
                 Assert.Equal("000001_Vase_Fleurs_2020_50x70.jpg", lien.Text);
                 Outils.Repondre("Yes", "OK");
@@ -63,6 +64,30 @@ namespace ZenleNix.Tests
 
                 Outils.Appel(f, "VsBtn_Click", f, EventArgs.Empty);
                 Assert.Equal(new[] { "Vase", "2020", "70", "50" }, valeurs());
+
+                // Toute extension est retirée du nom lu
+                Outils.Appel(f, "Extraire", "000001_Rose_2019_40x60.JPG");
+                Assert.Equal(new[] { "Rose", "2019", "40x60" }, BrariRio.ExtraireTableau);
+                // Une image devenue illisible est refermée
+                string image = Path.Combine(Fenetre.Racine(f).Text, "000001_Rose_2019_40x60.jpg");
+                File.WriteAllBytes(image, new byte[0]);
+                Outils.Appel(f, "Proposition_Nom_Fichier", (object)null);
+                File.Open(image, FileMode.Open, FileAccess.Read, FileShare.None).Close();
+            }
+        }
+
+        [Fact]
+        public void Un_Renommage_Impossible_Laisse_Le_Fichier_Et_Son_Nom()
+        {
+            using (BrariRio f = Ouvrir("000001_Vase.jpg"))
+            {
+                Fenetre.Selectionne(f, 0);
+                Outils.Champ<TextBox>(f, "ModifTitre").Text = "Vase/Pot"; // "/" : un dossier qui n'existe pas
+                Outils.Appel(f, "Proposition_Nom_Fichier", (object)null);
+                Outils.Repondre("Yes", "OK");
+                Outils.Appel(f, "PropNomFichierTxt_LinkClicked", Outils.Champ<LinkLabel>(f, "PropNomFichierTxt"), null);
+                Assert.Equal(new[] { "000001_Vase.jpg" }, Noms(f));
+                Assert.Equal(Noms(f), Directory.GetFiles(Fenetre.Racine(f).Text).Select(Path.GetFileName));
             }
         }
     }

@@ -22,6 +22,7 @@ namespace ZenleNix.Tests
                 ComboBox titre = Outils.Champ<ComboBox>(f, "SearchComboTitre");
 
                 serie.Text = "Fleurs";
+                Outils.Champ<TextBox>(f, "SearchDimVTxt").Text = "99999999999"; // hors des entiers : sans filtre
                 Outils.Appel(f, "IconSearch_Click", f, EventArgs.Empty);
                 Fenetre.Attendre(f, "BackWorkerImagesSearch");
                 Assert.Equal("2 résultat(s)", compte.Text);
