@@ -96,7 +96,7 @@ namespace ZenleNix
                     // The pixel size is the image's longer side: a 3000x2000 image gives
                     // "3000pix". If the file is missing or locked, the IOException leaves imtaille
                     // empty, so the "taille" slot adds just "_".
-                    fs = new System.IO.FileStream(file_fullpath, System.IO.FileMode.Open);
+                    fs = new System.IO.FileStream(file_fullpath, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.ReadWrite);
            
                     Image image = Image.FromStream(fs);
 

@@ -237,7 +237,7 @@ namespace ZenleNix
             FileStream fs = null;
             try
             {
-                fs = new FileStream(ImageFile, FileMode.Open);
+                fs = new FileStream(ImageFile, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                 // The "taille" term is the larger side in pixels, e.g. a 3000x2000 image gives
                 // "3000pix".
                 Image img = Image.FromStream(fs);
@@ -999,7 +999,7 @@ namespace ZenleNix
                             FileStream fs = null;
                             try
                             {
-                                fs = new FileStream(FileName, FileMode.Open);
+                                fs = new FileStream(FileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                                 Image img = Image.FromStream(fs);
 
                                 // A landscape image with a stored height above the stored width
