@@ -113,12 +113,12 @@ public partial class BrariRio : Form
             } else {return -1;}
 
             
-            bool Other;
+            bool estEntier;
             int value;
                 
-                Other = int.TryParse(Recherche, out value);
+                estEntier = int.TryParse(Recherche, out value);
                 
-                if (Other==true){
+                if (estEntier==true){
                     return value;
                 }else{
                 return -1;
@@ -145,9 +145,9 @@ public partial class BrariRio : Form
             // keep the old bitmaps alive.
             if(OeuvreBox.Image != null){OeuvreBox.Image.Dispose();GC.Collect();}
         
-                Image imge3 = Resources.Image_manquante_450px_1;
-                int pxHeight = imge3.Height;
-                int pxWidth = imge3.Width;
+                Image imageManquante = Resources.Image_manquante_450px_1;
+                int pxHeight = imageManquante.Height;
+                int pxWidth = imageManquante.Width;
     
                 // Three cases fit the picture into a 400x450 area. Images that are too narrow or
                 // near-portrait are fixed at 450 high. Images wider than height/1.125 are fixed at
@@ -170,7 +170,7 @@ public partial class BrariRio : Form
                             OeuvreBox.Width = (OeuvreBox.Height * pxWidth)/pxHeight;
                             }
     
-                OeuvreBox.Image = imge3;
+                OeuvreBox.Image = imageManquante;
                 // Centres the box in the 400x450 area. For example a 300-wide, 450-high box sits
                 // at (50, 0).
                 OeuvreBox.Location = new Point((400-OeuvreBox.Width)/2,(450-OeuvreBox.Height)/2);
@@ -476,13 +476,13 @@ private void ResumeWorker()
                 Color backColor = new Color();
                 backColor = Color.Transparent;
                 
-                string aChe;
+                string nomFichier;
             foreach (string fileName in Liste){ 
              
              
                 FileStream objFs = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                 
-                 aChe=Path.GetFileName(fileName);
+                 nomFichier=Path.GetFileName(fileName);
              
              
             // Cancellation is checked once per file. When it stops, e.Cancel is set and the method
@@ -508,7 +508,7 @@ private void ResumeWorker()
                     // Good images are keyed by file name only, while zero-length files and files
                     // that cannot be decoded are keyed by the full path. The viewer tooltips show
                     // these keys as they are.
-                    imageList3.Images.Add(aChe,resizedImage);
+                    imageList3.Images.Add(nomFichier,resizedImage);
                     }catch(ArgumentException){imageList3.Images.Add(fileName, Resources.Image_manquante_450px_1);}
                     
                     }else{
@@ -556,13 +556,13 @@ private bool ChargerImagelist(string directory, System.ComponentModel.Background
                 Color backColor = new Color();
                 backColor = Color.Transparent;
                 
-                string aChe;
+                string nomFichier;
             foreach (string fileName in fileEntries){ 
              
              
                 FileStream objFs = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                 
-                 aChe=Path.GetFileName(fileName);
+                 nomFichier=Path.GetFileName(fileName);
              
                 if(objFs.Length > 0 )
                 {    
@@ -574,7 +574,7 @@ private bool ChargerImagelist(string directory, System.ComponentModel.Background
                     originalImage.Dispose();
 
                     // The key is the bare file name, and ChargerViewer uses it as the tooltip.
-                    imageList1.Images.Add(aChe,resizedImage);
+                    imageList1.Images.Add(nomFichier,resizedImage);
                     // A file that cannot be decoded gets the placeholder, as a zero-length one does
                     }catch(ArgumentException){imageList1.Images.Add(fileName, Resources.Image_manquante_450px_1);}
                 
