@@ -401,15 +401,15 @@ namespace ZenleNix
             int y1 = y0 - 5;
             int width = img.Width + 10;
             int height = img.Height + 10;
-            Rectangle Recct = new Rectangle(x1, y1, width, height);
+            Rectangle cadre = new Rectangle(x1, y1, width, height);
             Rectangle imgout = new Rectangle(x0, y0, img.Width, img.Height);
             if (e.Item.Selected == true)
             {
                 using (SolidBrush brushgreene = new SolidBrush(Color.PaleGreen))
-                    e.Graphics.FillRectangle(brushgreene, Recct);
+                    e.Graphics.FillRectangle(brushgreene, cadre);
                 using (Brush brushdarkgreen = new SolidBrush(Color.DarkGreen))
                 using (Pen penToDrawWith = new Pen(brushdarkgreen, 3))
-                    e.Graphics.DrawRectangle(penToDrawWith, Recct);
+                    e.Graphics.DrawRectangle(penToDrawWith, cadre);
                 e.Graphics.DrawImage(img, imgout);
             }
             else
@@ -429,15 +429,15 @@ namespace ZenleNix
             int y1 = y0 - 5;
             int width = img.Width + 10;
             int height = img.Height + 10;
-            Rectangle Recct = new Rectangle(x1, y1, width, height);
+            Rectangle cadre = new Rectangle(x1, y1, width, height);
             Rectangle imgout = new Rectangle(x0, y0, img.Width, img.Height);
             if (e.Item.Selected == true)
             {
                 using (SolidBrush brushgreene = new SolidBrush(Color.PaleGreen))
-                    e.Graphics.FillRectangle(brushgreene, Recct);
+                    e.Graphics.FillRectangle(brushgreene, cadre);
                 using (Brush brushdarkgreen = new SolidBrush(Color.DarkGreen))
                 using (Pen penToDrawWith = new Pen(brushdarkgreen, 2))
-                    e.Graphics.DrawRectangle(penToDrawWith, Recct);
+                    e.Graphics.DrawRectangle(penToDrawWith, cadre);
                 e.Graphics.DrawImage(img, imgout);
             }
             else
