@@ -290,8 +290,7 @@ public Image GetReducedImage(int width, int height, Image resourceImage)
     {
         // The abort callback always returns false, so thumbnail creation is never cut short. Any
         // failure gives null rather than an exception, so callers must allow for null.
-        Image thumb = resourceImage.GetThumbnailImage(width, height, () => false, IntPtr.Zero);
-        return thumb;
+        return resourceImage.GetThumbnailImage(width, height, () => false, IntPtr.Zero);
     }
     catch (Exception)
     {
@@ -327,8 +326,7 @@ try
     {
         // The thumbnail is made width first and then height, so the parameter order here is the
         // reverse of this method's signature. All the callers shown pass equal values.
-        Image thumb = squareImage.GetThumbnailImage(width, height, () => false, IntPtr.Zero);
-        return thumb;
+        return squareImage.GetThumbnailImage(width, height, () => false, IntPtr.Zero);
     }
     catch (Exception)
     {
