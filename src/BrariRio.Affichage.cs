@@ -147,18 +147,15 @@ namespace ZenleNix
                 switch (Lit_Config("ImgVignette"))
                 { 
                     case "ImgH":
-                        Bitmap ImageF = global::ZenleNix.Properties.Resources.Silhouette_femme;
-                        VignettePersonne.BackgroundImage = ImageF;
+                        VignettePersonne.BackgroundImage = global::ZenleNix.Properties.Resources.Silhouette_femme;
                         Ecrit_Config("ImgVignette", "ImgF");
                         break;
                     case "ImgF":
-                        Bitmap ImageH = global::ZenleNix.Properties.Resources.Silhouette_homme;
-                        VignettePersonne.BackgroundImage = ImageH;
+                        VignettePersonne.BackgroundImage = global::ZenleNix.Properties.Resources.Silhouette_homme;
                         Ecrit_Config("ImgVignette", "ImgH");
                         break;
                     case null:
-                        Bitmap ImageModif = global::ZenleNix.Properties.Resources.Silhouette_homme;
-                        VignettePersonne.BackgroundImage = ImageModif;
+                        VignettePersonne.BackgroundImage = global::ZenleNix.Properties.Resources.Silhouette_homme;
                         Ecrit_Config("ImgVignette", "ImgH");
                         break;
                 }
@@ -168,18 +165,15 @@ namespace ZenleNix
                 switch (Lit_Config("ImgVignette"))
                 {
                     case "ImgH":
-                        Bitmap ImageH = global::ZenleNix.Properties.Resources.Silhouette_homme;
-                        VignettePersonne.BackgroundImage = ImageH;
+                        VignettePersonne.BackgroundImage = global::ZenleNix.Properties.Resources.Silhouette_homme;
                         Ecrit_Config("ImgVignette", "ImgH");
                         break;
                     case "ImgF":
-                        Bitmap ImageF = global::ZenleNix.Properties.Resources.Silhouette_femme;
-                        VignettePersonne.BackgroundImage = ImageF;
+                        VignettePersonne.BackgroundImage = global::ZenleNix.Properties.Resources.Silhouette_femme;
                         Ecrit_Config("ImgVignette", "ImgF");
                         break;
                     case null:
-                        Bitmap ImageModif = global::ZenleNix.Properties.Resources.Silhouette_homme;
-                        VignettePersonne.BackgroundImage = ImageModif;
+                        VignettePersonne.BackgroundImage = global::ZenleNix.Properties.Resources.Silhouette_homme;
                         Ecrit_Config("ImgVignette", "ImgH");
                         break;
                 }
