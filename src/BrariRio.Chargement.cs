@@ -32,7 +32,7 @@ public partial class BrariRio : Form
 			// The name has the Global prefix, so only one copy can run per machine, across all
 			// user sessions. The mutex is held for as long as Application.Run lasts, because Run
 			// sits inside the using block.
-			using (System.Threading.Mutex mutex = new System.Threading.Mutex(false, "Global\\0F054E71-9E49-42f0-9782-A0DF741D3F8E"))
+			using (System.Threading.Mutex mutex = new System.Threading.Mutex(false, "Global\\" + APP_UNIQUE_ID))
 			{
 				// A timeout of 0 tests the mutex without blocking. If another process owns it,
 				// only the message is shown and the program exits.
