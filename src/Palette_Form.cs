@@ -134,7 +134,7 @@ namespace ZenleNix
             string whichBtn = (sender as Control).Name;
             string _selecteText = "";
 
-            Console.WriteLine(whichBtn.ToString());
+            Console.WriteLine(whichBtn);
 
             // Each case must keep its text in step with a name of Couleurs (whose Color matches the
             // button's BackColor) and with the tooltip in Bouton_MouseEnter, since the three lists
