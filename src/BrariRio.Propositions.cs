@@ -17,8 +17,7 @@ namespace ZenleNix
             ComboBox Combo = sender as ComboBox;
             String SenderName = (sender as Control).Name.Trim();
             System.Console.WriteLine("Comportement_Couleur_Combo -------------------------------- : " + SenderName);
-            var SubStringModifCombo = SenderName.Substring(10, SenderName.Length - 10);
-            var SubTag = SubStringModifCombo;
+            var SubTag = SenderName.Substring(10, SenderName.Length - 10);
             if (Combo.Text != "")
             {
                 if (Combo.FindString(Combo.Text) != -1)
@@ -463,7 +462,7 @@ namespace ZenleNix
                     {
                         //dire non
                     }
-                    int intouint;
+                    int Nombre;
                     try
                     {
                         Validation = Element.IndexOf("x");
@@ -472,13 +471,13 @@ namespace ZenleNix
                             Validation = Element.IndexOf("x") + "x".Length;
                             String debut;
                             debut = Element.Substring(0, Validation - 1);
-                            bool TestUsint;
-                            TestUsint = Int32.TryParse(debut, out intouint);
+                            bool TestDebutEntier;
+                            TestDebutEntier = Int32.TryParse(debut, out Nombre);
                             String fin;
                             fin = Element.Substring(Validation, Element.Length - Validation);
-                            bool TestFinsint;
-                            TestFinsint = Int32.TryParse(fin, out intouint);
-                            if (TestUsint & TestFinsint)
+                            bool TestFinEntier;
+                            TestFinEntier = Int32.TryParse(fin, out Nombre);
+                            if (TestDebutEntier & TestFinEntier)
                             {
                                 DonneesFiche.Add("DimV", debut);
                                 DonneesFiche.Add("DimH", fin);
@@ -553,13 +552,13 @@ namespace ZenleNix
                     {
                         //dire non
                     }
-                    bool TestUnint;
-                    TestUnint = Int32.TryParse(Element, out intouint);
+                    bool TestEntier;
+                    TestEntier = Int32.TryParse(Element, out Nombre);
                     try
                     {
-                        if (TestUnint)
+                        if (TestEntier)
                         {
-                            if (intouint > 1950 & intouint < 2100)
+                            if (Nombre > 1950 & Nombre < 2100)
                             {
                                 DonneesFiche.Add("Annee", Element);
                                 ValiNo = true;
