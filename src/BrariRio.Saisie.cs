@@ -313,20 +313,20 @@ namespace ZenleNix
         {
             if (e.Data.GetDataPresent(typeof(String)))
             {
-                Object fileNames = e.Data.GetData(typeof(String));
+                Object texteDepose = e.Data.GetData(typeof(String));
 
                 // FindString matches by prefix. A hit selects the list item and shows it in cyan;
                 // otherwise the free text is kept and shown in orange to mark a value outside the
                 // list.
-                if (this.ModifComboNat.FindString(fileNames.ToString()) != -1)
+                if (this.ModifComboNat.FindString(texteDepose.ToString()) != -1)
                 {
-                    this.ModifComboNat.SelectedIndex = this.ModifComboNat.FindString(fileNames.ToString());
+                    this.ModifComboNat.SelectedIndex = this.ModifComboNat.FindString(texteDepose.ToString());
                     this.ModifComboNat.Text = this.ModifComboNat.GetItemText(this.ModifComboNat.SelectedItem);
                     this.ModifComboNat.BackColor = Color.FromArgb(192, 255, 255);
                 }
                 else
                 {
-                    this.ModifComboNat.Text = fileNames.ToString();
+                    this.ModifComboNat.Text = texteDepose.ToString();
                     this.ModifComboNat.BackColor = Color.FromArgb(255, 224, 192);
                 }
             }
@@ -350,17 +350,17 @@ namespace ZenleNix
         {
             if (e.Data.GetDataPresent(typeof(String)))
             {
-                Object fileNames = e.Data.GetData(typeof(String));
+                Object texteDepose = e.Data.GetData(typeof(String));
 
-                if (this.ModifComboGis.FindString(fileNames.ToString()) != -1)
+                if (this.ModifComboGis.FindString(texteDepose.ToString()) != -1)
                 {
-                    this.ModifComboGis.SelectedIndex = this.ModifComboGis.FindString(fileNames.ToString());
+                    this.ModifComboGis.SelectedIndex = this.ModifComboGis.FindString(texteDepose.ToString());
                     this.ModifComboGis.Text = this.ModifComboGis.GetItemText(this.ModifComboGis.SelectedItem);
                     this.ModifComboGis.BackColor = Color.FromArgb(192, 255, 255);
                 }
                 else
                 {
-                    this.ModifComboGis.Text = fileNames.ToString();
+                    this.ModifComboGis.Text = texteDepose.ToString();
                     this.ModifComboGis.BackColor = Color.FromArgb(255, 224, 192);
                 }
             }
@@ -378,16 +378,16 @@ namespace ZenleNix
         {
             if (e.Data.GetDataPresent(typeof(String)))
             {
-                Object fileNames = e.Data.GetData(typeof(String));
+                Object texteDepose = e.Data.GetData(typeof(String));
 
                 // The previous year is kept in the memo label so that it can be restored by
                 // clicking; dropping the same value changes nothing.
-                if (fileNames.ToString() != this.ModifAnnee.Text)
+                if (texteDepose.ToString() != this.ModifAnnee.Text)
                 {
                     this.ModifAnnee.BackColor = Color.FromArgb(255, 255, 190);
                     this.MemoModifAnneeTxt.Visible = true;
                     this.MemoModifAnneeTxt.Text = this.ModifAnnee.Text;
-                    this.ModifAnnee.Text = fileNames.ToString();
+                    this.ModifAnnee.Text = texteDepose.ToString();
                 }
             }
         }
@@ -404,17 +404,17 @@ namespace ZenleNix
         {
             if (e.Data.GetDataPresent(typeof(String)))
             {
-                Object fileNames = e.Data.GetData(typeof(String));
+                Object texteDepose = e.Data.GetData(typeof(String));
 
-                if (this.ModifComboCat.FindString(fileNames.ToString()) != -1)
+                if (this.ModifComboCat.FindString(texteDepose.ToString()) != -1)
                 {
-                    this.ModifComboCat.SelectedIndex = this.ModifComboCat.FindString(fileNames.ToString());
+                    this.ModifComboCat.SelectedIndex = this.ModifComboCat.FindString(texteDepose.ToString());
                     this.ModifComboCat.Text = this.ModifComboCat.GetItemText(this.ModifComboCat.SelectedItem);
                     this.ModifComboCat.BackColor = Color.FromArgb(192, 255, 255);
                 }
                 else
                 {
-                    this.ModifComboCat.Text = fileNames.ToString();
+                    this.ModifComboCat.Text = texteDepose.ToString();
                     this.ModifComboCat.BackColor = Color.FromArgb(255, 224, 192);
                 }
             }
