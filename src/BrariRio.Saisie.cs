@@ -603,14 +603,14 @@ namespace ZenleNix
         {
             if (e.KeyCode != Keys.Return) return;
             Boolean valIsNumber;
-            Int32 yearInt;
+            Int32 dimInt;
 
-            valIsNumber = Int32.TryParse(this.ModifDimV.Text, out yearInt);
+            valIsNumber = Int32.TryParse(this.ModifDimV.Text, out dimInt);
 
             if (valIsNumber)
             {
                 // Dimensions accept 2 to 4999 because both bounds are exclusive.
-                if (yearInt > 1 & yearInt < 5000)
+                if (dimInt > 1 & dimInt < 5000)
                 {
                     try
                     {
@@ -679,13 +679,13 @@ namespace ZenleNix
         private void ModifDimVTxt_Validated(object sender, EventArgs e)
         {
             Boolean valIsNumber;
-            Int32 yearInt;
+            Int32 dimInt;
 
-            valIsNumber = Int32.TryParse(this.ModifDimV.Text, out yearInt);
+            valIsNumber = Int32.TryParse(this.ModifDimV.Text, out dimInt);
 
             if (valIsNumber)
             {
-                if (yearInt > 1 & yearInt < 5000)
+                if (dimInt > 1 & dimInt < 5000)
                 {
                     try
                     {
@@ -761,13 +761,13 @@ namespace ZenleNix
         {
             if (e.KeyCode != Keys.Return) return;
             Boolean valIsNumber;
-            Int32 yearInt;
+            Int32 dimInt;
 
-            valIsNumber = Int32.TryParse(this.ModifDimH.Text, out yearInt);
+            valIsNumber = Int32.TryParse(this.ModifDimH.Text, out dimInt);
 
             if (valIsNumber)
             {
-                if (yearInt > 1 & yearInt < 5000)
+                if (dimInt > 1 & dimInt < 5000)
                 {
                     try
                     {
@@ -832,13 +832,13 @@ namespace ZenleNix
         private void ModifDimHTxt_Validated(object sender, EventArgs e)
         {
             Boolean valIsNumber;
-            Int32 yearInt;
+            Int32 dimInt;
 
-            valIsNumber = Int32.TryParse(this.ModifDimH.Text, out yearInt);
+            valIsNumber = Int32.TryParse(this.ModifDimH.Text, out dimInt);
 
             if (valIsNumber)
             {
-                if (yearInt > 1 & yearInt < 5000)
+                if (dimInt > 1 & dimInt < 5000)
                 {
                     try
                     {
@@ -1005,7 +1005,6 @@ namespace ZenleNix
 
             TextBox myField = sender as TextBox;
             String myFieldName;
-            String mySQLiteField;
             String SenderName = ((Control)sender).Name.Trim();
             Console.WriteLine("Comportement_Couleur_Texte -------------------------------- : " + SenderName);
 
@@ -1014,12 +1013,11 @@ namespace ZenleNix
             // this prefix length and match a key, or the lookup falls to the KeyNotFoundException
             // branch.
             myFieldName = SenderName.Substring(5, SenderName.Length - 5);
-            mySQLiteField = myFieldName;
             try
             {
                 // A value equal to the stored record shows the normal window colour; any
                 // difference is shown in pale yellow.
-                if (myField.Text == BrariRio.DataSetFiche[mySQLiteField])
+                if (myField.Text == BrariRio.DataSetFiche[myFieldName])
                 {
                     myField.BackColor = System.Drawing.SystemColors.Window;
                 }
