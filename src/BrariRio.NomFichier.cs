@@ -192,10 +192,10 @@ namespace ZenleNix
                     // Order keys are compared lower-cased and without accents, so "Catégorie" and
                     // "Année" in the config match "categorie" and "annee". Unknown keys are
                     // ignored.
-                    String debug = RemoveDiacritics(list[ii].ToLower());
+                    String terme = RemoveDiacritics(list[ii].ToLower());
 
 
-                    switch (debug)
+                    switch (terme)
                      {
                          case "serie": new_name_image = new_name_image + "_" + serieLib; break;
                          case "titre": new_name_image = new_name_image + "_" + titrecor; break;
@@ -281,9 +281,7 @@ namespace ZenleNix
             if (Environment.OSVersion.Platform != PlatformID.Win32NT) { proc.FileName = "xdg-open"; proc.Arguments = "\"" + file + "\""; }
             proc.WindowStyle = ProcessWindowStyle.Hidden;
             proc.CreateNoWindow = true;
-            // ReSharper disable once UnusedVariable
-            // ReSharper disable once RedundantAssignment
-            var conn = Process.Start(proc);
+            Process.Start(proc);
 
         }
 
@@ -1016,9 +1014,9 @@ namespace ZenleNix
         private void Inversion_Dim(object sender, EventArgs e)
         {
 
-            var  malarg = ModifDimV.Text;
+            var ancienneDimV = ModifDimV.Text;
             ModifDimV.Text = ModifDimH.Text;
-            ModifDimH.Text = malarg;
+            ModifDimH.Text = ancienneDimV;
             // Both validation handlers are called after the swap so each field's follow-up logic
             // sees its new value.
             ModifDimVTxt_Validated(VsBtn, e);
