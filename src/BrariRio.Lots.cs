@@ -43,7 +43,7 @@ namespace ZenleNix
 
             //décomposition de la chaine de caractère du format pour stocker les termes ordonnés
             string FormatChaine = Lit_Config("NomAuteur");
-            string Zauthor = FormatChaine;
+            string Auteur = FormatChaine;
 
             FormatChaine = Lit_Config("FichierList");
             //Si la lecture est concluante, on peut lancer les calculs
@@ -68,9 +68,9 @@ namespace ZenleNix
             }
             else
             {
-                string x = "Paramétrage du modèle de construction des fichiers incomplet. \nConsultez la page 'Préférences'";
-                string y = "Renommage automatique des fichiers";
-                DialogResult result = FlexibleMessageBox.Show(x, y, MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
+                string Message = "Paramétrage du modèle de construction des fichiers incomplet. \nConsultez la page 'Préférences'";
+                string Caption = "Renommage automatique des fichiers";
+                DialogResult result = FlexibleMessageBox.Show(Message, Caption, MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
                 // Without a term list the file keeps its current name.
                 return NomFichier;
             }
@@ -348,7 +348,7 @@ namespace ZenleNix
                         break;
 
                     case "auteur":
-                        NouveauNomFichier = NouveauNomFichier + "_" + Zauthor;
+                        NouveauNomFichier = NouveauNomFichier + "_" + Auteur;
                         break;
 
                     case "annee":
@@ -390,7 +390,7 @@ namespace ZenleNix
         //############# Renommage du fichier lui-même  #####################
         private string Rename_Fichier(string NomNouveauFichier, string NomAncienFichier)
         {
-            string eff = null;
+            string FichierNumerote = null;
             #region DataLoading
 
             //Récupération des valeurs utiles de la Config Active
@@ -474,7 +474,7 @@ namespace ZenleNix
 
                         // The full path is returned only when a numbered name was needed. A direct
                         // move returns null.
-                        eff = NewFichier;
+                        FichierNumerote = NewFichier;
 
                     }
                 }
@@ -485,11 +485,11 @@ namespace ZenleNix
                 // A source file that has gone missing stops this file with a warning and returns
                 // null.
                 MessageBox.Show("Le fichier " + NomAncienFichier + " n'est plus dans le répertoire." , "Enregistrement interrompu", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                return eff;
+                return FichierNumerote;
             }
 
 
-            return eff;
+            return FichierNumerote;
         }
 
         //############# Changement des dimensions stockées dans la BDD active   ################
