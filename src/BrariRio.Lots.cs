@@ -563,7 +563,7 @@ namespace ZenleNix
                     string SerieTempo = "";
                     string ListAsso = "";
                     int FinEnum;
-                    string RefCatalogue;
+                    string ValeurAsso;
                     int NbancienTraitement = 0;
 
                     foreach (string ficName in ListFichiers)
@@ -600,48 +600,48 @@ namespace ZenleNix
                                     FinEnum = ListAsso.IndexOf(",");
                                     if (FinEnum > -1)
                                     {
-                                        RefCatalogue = ListAsso.Substring(0, FinEnum);
+                                        ValeurAsso = ListAsso.Substring(0, FinEnum);
                                     }
                                     else
                                     {
-                                        RefCatalogue = ListAsso;
+                                        ValeurAsso = ListAsso;
                                     }
 
                                     ListAsso = ListAsso.Substring(FinEnum + 1);
                                     switch (j)
                                     {
                                         case 0:
-                                            if (RefCatalogue != "_")
+                                            if (ValeurAsso != "_")
                                             {
                                                 // Remove before Add, because adding a key that
                                                 // already exists would throw.
                                                 DonneesFiche.Remove("Categorie");
-                                                DonneesFiche.Add("Categorie", RefCatalogue);
+                                                DonneesFiche.Add("Categorie", ValeurAsso);
                                             }
 
                                             break;
                                         case 1:
-                                            if (RefCatalogue != "_")
+                                            if (ValeurAsso != "_")
                                             {
                                                 DonneesFiche.Remove("Nature");
-                                                DonneesFiche.Add("Nature", RefCatalogue);
+                                                DonneesFiche.Add("Nature", ValeurAsso);
                                             }
 
                                             break;
                                         case 2:
-                                            if (RefCatalogue != "_")
+                                            if (ValeurAsso != "_")
                                             {
                                                 DonneesFiche.Remove("Collection");
-                                                DonneesFiche.Add("Collection", RefCatalogue);
+                                                DonneesFiche.Add("Collection", ValeurAsso);
 
                                             }
 
                                             break;
                                         case 3:
-                                            if (RefCatalogue != "_")
+                                            if (ValeurAsso != "_")
                                             {
                                                 DonneesFiche.Remove("Gisement");
-                                                DonneesFiche.Add("Gisement", RefCatalogue);
+                                                DonneesFiche.Add("Gisement", ValeurAsso);
 
                                             }
 
@@ -677,7 +677,7 @@ namespace ZenleNix
                     SortedList<string, string> SDatasetFiche = (SortedList<string, string>)genericlist[2];
                     
                     int CleCatAncien = 0;
-                    int NbmeSFiche = 0;
+                    int NbMemeFiche = 0;
                     foreach (string ficName in ListFichiers)
                     {
                         CleCatalogue = ExtractNumRefCatalogue(ficName);
@@ -922,7 +922,7 @@ namespace ZenleNix
                         // is not saved.
                         if (CleCatalogue == CleCatAncien)
                         {
-                            NbmeSFiche++;
+                            NbMemeFiche++;
                         }
                         else
                         {
@@ -971,14 +971,14 @@ namespace ZenleNix
 
                 // Files whose name holds the DetailTag text, compared without accents or case, are
                 // skipped by the inversion.
-                string ArgDurTag = Lit_Config("DetailTag");
-                ArgDurTag = RemoveDiacritics(ArgDurTag).ToLower();
+                string TagDetail = Lit_Config("DetailTag");
+                TagDetail = RemoveDiacritics(TagDetail).ToLower();
 
                 ListFicIndice.Clear();
                 foreach (string ficName in ListFichiers)
                 {
-                    string ArgDuNom = RemoveDiacritics(ficName).ToLower();
-                    if (ArgDuNom.Contains(ArgDurTag))
+                    string NomSansAccents = RemoveDiacritics(ficName).ToLower();
+                    if (NomSansAccents.Contains(TagDetail))
                     {
                         
                     }
@@ -1011,9 +1011,9 @@ namespace ZenleNix
                                     if (DimVtmp > DimHtmp)
                                     {
                                         //La largeur visible est plus petite que la hauteur dimensionnée. DONC fiche à inverser
-                                        int TamponIndex = DimVtmp;
+                                        int Tampon = DimVtmp;
                                         DimVtmp = DimHtmp;
-                                        DimHtmp = TamponIndex;
+                                        DimHtmp = Tampon;
                                         Enregistrement_Dimensions(DimVtmp, DimHtmp);
                                         // ListFicIndice lists only the files whose dimensions were
                                         // swapped.
@@ -1026,9 +1026,9 @@ namespace ZenleNix
                                     if (DimHtmp > DimVtmp)
                                     {
                                         //La largeur visible est plus petite que la hauteur dimensionnée. DONC fiche à inverser
-                                        int TamponIndex = DimHtmp;
+                                        int Tampon = DimHtmp;
                                         DimHtmp = DimVtmp;
-                                        DimVtmp = TamponIndex;
+                                        DimVtmp = Tampon;
                                         Enregistrement_Dimensions(DimVtmp, DimHtmp);
                                         ListFicIndice.Add(ficName);
                                     }
