@@ -501,18 +501,14 @@ namespace ZenleNix
 
             // The UPDATE targets REF = CleCatalogue, so CleCatalogue must be set to the record's
             // key before the call.
-            int DimVtmp = DimVnew;
-            int DimHtmp = DimHnew;
-            int RefCat = CleCatalogue;
-
             SQLiteCommand cmd = new SQLiteCommand("UPDATE Items SET DimensionV = @DimensionV, DimensionH = @DimensionH WHERE REF = @REF", connexion);
 
             cmd.Parameters.Add("@REF", DbType.Int32);
-            cmd.Parameters["@REF"].Value = RefCat;
+            cmd.Parameters["@REF"].Value = CleCatalogue;
             cmd.Parameters.Add("@DimensionV", DbType.Int32);
-            cmd.Parameters["@DimensionV"].Value = DimVtmp;
+            cmd.Parameters["@DimensionV"].Value = DimVnew;
             cmd.Parameters.Add("@DimensionH", DbType.Int32);
-            cmd.Parameters["@DimensionH"].Value = DimHtmp;
+            cmd.Parameters["@DimensionH"].Value = DimHnew;
 
             //On initialise un SQLiteCommandBuilder et on l'associe à l'itemsAdaper
             builderItems = new SQLiteCommandBuilder(itemsTableAdapter);
