@@ -737,7 +737,7 @@ namespace ZenleNix
             this.CheckPictureFiche.Image = global::ZenleNix.Properties.Resources.Check_32_pixels;
             this.CheckPictureFiche.Name = "CheckPictureFiche";
             this.CheckPictureFiche.TabStop = false;
-            this.CheckPictureFiche.MouseEnter += new System.EventHandler(this.CheckPictureModif_MouseEnter);
+            this.CheckPictureFiche.MouseEnter += new System.EventHandler(this.CheckPictureFiche_MouseEnter);
             // 
             // VignetteOeuvre
             // 

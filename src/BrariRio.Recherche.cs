@@ -784,7 +784,7 @@ namespace ZenleNix
             toolTip1.SetToolTip(NomFichierTxt, "Ouvrir l'image");
         }
 
-        private void CheckPictureModif_MouseEnter(object sender, EventArgs e)
+        private void CheckPictureFiche_MouseEnter(object sender, EventArgs e)
         {
             toolTip1.SetToolTip(CheckPictureFiche, "Enregistré dans la Base de donnée");
         }
