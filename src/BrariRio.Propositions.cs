@@ -361,7 +361,7 @@ namespace ZenleNix
 
             String ListTxt;
             String Element;
-            bool ValiNo;
+            bool Reconnu;
             int Validation;
             SortedList<string, string> Marqueur;
 
@@ -382,7 +382,7 @@ namespace ZenleNix
             //Transfère ExtraireTableau et analyse spécifique
             #region Collecte des informations
             DonneesFiche.Clear(); //purge tableau propriétés : sera rempli avec ExtraireTableau
-            ValiNo = false;  //Init test
+            Reconnu = false;  //Init test
             Marqueur = new SortedList<string, string>();
 
             String Nomauteur = RemoveDiacritics(Lit_Config("NomAuteur").ToLower());
@@ -441,7 +441,7 @@ namespace ZenleNix
                         {
                             Element = Moulinette_Marqueur(System.Text.RegularExpressions.Regex.Replace(ExtraireTableau[a].ToString(), "co\\{", "Co{", System.Text.RegularExpressions.RegexOptions.IgnoreCase), "Co{", "}");
                             DonneesFiche.Add("Collection", Element);
-                            ValiNo = true;
+                            Reconnu = true;
                         }
                     }
                     catch (System.ArgumentException)
@@ -455,7 +455,7 @@ namespace ZenleNix
                         {
                             Element = Moulinette_Marqueur(System.Text.RegularExpressions.Regex.Replace(ExtraireTableau[a].ToString(), "g\\{", "G{", System.Text.RegularExpressions.RegexOptions.IgnoreCase), "G{", "}");
                             DonneesFiche.Add("Gisement", Element);
-                            ValiNo = true;
+                            Reconnu = true;
                         }
                     }
                     catch (System.ArgumentException)
@@ -481,7 +481,7 @@ namespace ZenleNix
                             {
                                 DonneesFiche.Add("DimV", debut);
                                 DonneesFiche.Add("DimH", fin);
-                                ValiNo = true;
+                                Reconnu = true;
                             }
                         }
                     }
@@ -499,7 +499,7 @@ namespace ZenleNix
                                 if (ListTxt.Length < Element.Length + 5)
                                 {
                                     DonneesFiche.Add("Nature", ModifComboNat.GetItemText(ModifComboNat.Items[Sliprop]).Trim());
-                                    ValiNo = true;
+                                    Reconnu = true;
                                 }
 
                             }
@@ -520,7 +520,7 @@ namespace ZenleNix
                                 if (ListTxt.Length < Element.Length + 5)
                                 {
                                     DonneesFiche.Add("Categorie", ModifComboCat.GetItemText(ModifComboCat.Items[Sli]).Trim());
-                                    ValiNo = true;
+                                    Reconnu = true;
                                 }
 
                             }
@@ -541,7 +541,7 @@ namespace ZenleNix
                                 if (ListTxt.Length < Element.Length + 5)
                                 {
                                     DonneesFiche.Add("Serie", ModifComboSerie.GetItemText(ModifComboSerie.Items[Sli]).Trim());
-                                    ValiNo = true;
+                                    Reconnu = true;
                                 }
 
                             }
@@ -561,7 +561,7 @@ namespace ZenleNix
                             if (Nombre > 1950 & Nombre < 2100)
                             {
                                 DonneesFiche.Add("Annee", Element);
-                                ValiNo = true;
+                                Reconnu = true;
                             }
                         }
                     }
@@ -569,9 +569,9 @@ namespace ZenleNix
                     {
                         //dire non
                     }
-                    if (ValiNo)
+                    if (Reconnu)
                     {
-                        ExtraireTableau.Remove(ExtraireTableau[a]); a--; ValiNo = false;
+                        ExtraireTableau.Remove(ExtraireTableau[a]); a--; Reconnu = false;
                         //remise à 0
                     }
                     continue;
