@@ -17,8 +17,7 @@ namespace ZenleNix
             ComboBox Combo = sender as ComboBox;
             String SenderName = (sender as Control).Name.Trim();
             System.Console.WriteLine("Comportement_Couleur_Combo -------------------------------- : " + SenderName);
-            var SubStringModifCombo = SenderName.Substring(10, SenderName.Length - 10);
-            var SubTag = SubStringModifCombo;
+            var SubTag = SenderName.Substring(10, SenderName.Length - 10);
             if (Combo.Text != "")
             {
                 if (Combo.FindString(Combo.Text) != -1)
@@ -362,7 +361,7 @@ namespace ZenleNix
 
             String ListTxt;
             String Element;
-            bool ValiNo;
+            bool Reconnu;
             int Validation;
             SortedList<string, string> Marqueur;
 
@@ -383,7 +382,7 @@ namespace ZenleNix
             //Transfère ExtraireTableau et analyse spécifique
             #region Collecte des informations
             DonneesFiche.Clear(); //purge tableau propriétés : sera rempli avec ExtraireTableau
-            ValiNo = false;  //Init test
+            Reconnu = false;  //Init test
             Marqueur = new SortedList<string, string>();
 
             String Nomauteur = RemoveDiacritics(Lit_Config("NomAuteur").ToLower());
@@ -442,7 +441,7 @@ namespace ZenleNix
                         {
                             Element = Moulinette_Marqueur(System.Text.RegularExpressions.Regex.Replace(ExtraireTableau[a].ToString(), "co\\{", "Co{", System.Text.RegularExpressions.RegexOptions.IgnoreCase), "Co{", "}");
                             DonneesFiche.Add("Collection", Element);
-                            ValiNo = true;
+                            Reconnu = true;
                         }
                     }
                     catch (System.ArgumentException)
@@ -456,14 +455,14 @@ namespace ZenleNix
                         {
                             Element = Moulinette_Marqueur(System.Text.RegularExpressions.Regex.Replace(ExtraireTableau[a].ToString(), "g\\{", "G{", System.Text.RegularExpressions.RegexOptions.IgnoreCase), "G{", "}");
                             DonneesFiche.Add("Gisement", Element);
-                            ValiNo = true;
+                            Reconnu = true;
                         }
                     }
                     catch (System.ArgumentException)
                     {
                         //dire non
                     }
-                    int intouint;
+                    int Nombre;
                     try
                     {
                         Validation = Element.IndexOf("x");
@@ -472,17 +471,17 @@ namespace ZenleNix
                             Validation = Element.IndexOf("x") + "x".Length;
                             String debut;
                             debut = Element.Substring(0, Validation - 1);
-                            bool TestUsint;
-                            TestUsint = Int32.TryParse(debut, out intouint);
+                            bool TestDebutEntier;
+                            TestDebutEntier = Int32.TryParse(debut, out Nombre);
                             String fin;
                             fin = Element.Substring(Validation, Element.Length - Validation);
-                            bool TestFinsint;
-                            TestFinsint = Int32.TryParse(fin, out intouint);
-                            if (TestUsint & TestFinsint)
+                            bool TestFinEntier;
+                            TestFinEntier = Int32.TryParse(fin, out Nombre);
+                            if (TestDebutEntier & TestFinEntier)
                             {
                                 DonneesFiche.Add("DimV", debut);
                                 DonneesFiche.Add("DimH", fin);
-                                ValiNo = true;
+                                Reconnu = true;
                             }
                         }
                     }
@@ -500,7 +499,7 @@ namespace ZenleNix
                                 if (ListTxt.Length < Element.Length + 5)
                                 {
                                     DonneesFiche.Add("Nature", ModifComboNat.GetItemText(ModifComboNat.Items[Sliprop]).Trim());
-                                    ValiNo = true;
+                                    Reconnu = true;
                                 }
 
                             }
@@ -521,7 +520,7 @@ namespace ZenleNix
                                 if (ListTxt.Length < Element.Length + 5)
                                 {
                                     DonneesFiche.Add("Categorie", ModifComboCat.GetItemText(ModifComboCat.Items[Sli]).Trim());
-                                    ValiNo = true;
+                                    Reconnu = true;
                                 }
 
                             }
@@ -542,7 +541,7 @@ namespace ZenleNix
                                 if (ListTxt.Length < Element.Length + 5)
                                 {
                                     DonneesFiche.Add("Serie", ModifComboSerie.GetItemText(ModifComboSerie.Items[Sli]).Trim());
-                                    ValiNo = true;
+                                    Reconnu = true;
                                 }
 
                             }
@@ -553,16 +552,16 @@ namespace ZenleNix
                     {
                         //dire non
                     }
-                    bool TestUnint;
-                    TestUnint = Int32.TryParse(Element, out intouint);
+                    bool TestEntier;
+                    TestEntier = Int32.TryParse(Element, out Nombre);
                     try
                     {
-                        if (TestUnint)
+                        if (TestEntier)
                         {
-                            if (intouint > 1950 & intouint < 2100)
+                            if (Nombre > 1950 & Nombre < 2100)
                             {
                                 DonneesFiche.Add("Annee", Element);
-                                ValiNo = true;
+                                Reconnu = true;
                             }
                         }
                     }
@@ -570,9 +569,9 @@ namespace ZenleNix
                     {
                         //dire non
                     }
-                    if (ValiNo)
+                    if (Reconnu)
                     {
-                        ExtraireTableau.Remove(ExtraireTableau[a]); a--; ValiNo = false;
+                        ExtraireTableau.Remove(ExtraireTableau[a]); a--; Reconnu = false;
                         //remise à 0
                     }
                     continue;

@@ -43,7 +43,7 @@ namespace ZenleNix
 
             //décomposition de la chaine de caractère du format pour stocker les termes ordonnés
             string FormatChaine = Lit_Config("NomAuteur");
-            string Zauthor = FormatChaine;
+            string Auteur = FormatChaine;
 
             FormatChaine = Lit_Config("FichierList");
             //Si la lecture est concluante, on peut lancer les calculs
@@ -68,9 +68,9 @@ namespace ZenleNix
             }
             else
             {
-                string x = "Paramétrage du modèle de construction des fichiers incomplet. \nConsultez la page 'Préférences'";
-                string y = "Renommage automatique des fichiers";
-                DialogResult result = FlexibleMessageBox.Show(x, y, MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
+                string Message = "Paramétrage du modèle de construction des fichiers incomplet. \nConsultez la page 'Préférences'";
+                string Caption = "Renommage automatique des fichiers";
+                DialogResult result = FlexibleMessageBox.Show(Message, Caption, MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
                 // Without a term list the file keeps its current name.
                 return NomFichier;
             }
@@ -348,7 +348,7 @@ namespace ZenleNix
                         break;
 
                     case "auteur":
-                        NouveauNomFichier = NouveauNomFichier + "_" + Zauthor;
+                        NouveauNomFichier = NouveauNomFichier + "_" + Auteur;
                         break;
 
                     case "annee":
@@ -390,7 +390,7 @@ namespace ZenleNix
         //############# Renommage du fichier lui-même  #####################
         private string Rename_Fichier(string NomNouveauFichier, string NomAncienFichier)
         {
-            string eff = null;
+            string FichierNumerote = null;
             #region DataLoading
 
             //Récupération des valeurs utiles de la Config Active
@@ -474,7 +474,7 @@ namespace ZenleNix
 
                         // The full path is returned only when a numbered name was needed. A direct
                         // move returns null.
-                        eff = NewFichier;
+                        FichierNumerote = NewFichier;
 
                     }
                 }
@@ -485,11 +485,11 @@ namespace ZenleNix
                 // A source file that has gone missing stops this file with a warning and returns
                 // null.
                 MessageBox.Show("Le fichier " + NomAncienFichier + " n'est plus dans le répertoire." , "Enregistrement interrompu", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                return eff;
+                return FichierNumerote;
             }
 
 
-            return eff;
+            return FichierNumerote;
         }
 
         //############# Changement des dimensions stockées dans la BDD active   ################
@@ -501,18 +501,14 @@ namespace ZenleNix
 
             // The UPDATE targets REF = CleCatalogue, so CleCatalogue must be set to the record's
             // key before the call.
-            int DimVtmp = DimVnew;
-            int DimHtmp = DimHnew;
-            int RefCat = CleCatalogue;
-
             SQLiteCommand cmd = new SQLiteCommand("UPDATE Items SET DimensionV = @DimensionV, DimensionH = @DimensionH WHERE REF = @REF", connexion);
 
             cmd.Parameters.Add("@REF", DbType.Int32);
-            cmd.Parameters["@REF"].Value = RefCat;
+            cmd.Parameters["@REF"].Value = CleCatalogue;
             cmd.Parameters.Add("@DimensionV", DbType.Int32);
-            cmd.Parameters["@DimensionV"].Value = DimVtmp;
+            cmd.Parameters["@DimensionV"].Value = DimVnew;
             cmd.Parameters.Add("@DimensionH", DbType.Int32);
-            cmd.Parameters["@DimensionH"].Value = DimHtmp;
+            cmd.Parameters["@DimensionH"].Value = DimHnew;
 
             //On initialise un SQLiteCommandBuilder et on l'associe à l'itemsAdaper
             builderItems = new SQLiteCommandBuilder(itemsTableAdapter);
@@ -563,7 +559,7 @@ namespace ZenleNix
                     string SerieTempo = "";
                     string ListAsso = "";
                     int FinEnum;
-                    string RefCatalogue;
+                    string ValeurAsso;
                     int NbancienTraitement = 0;
 
                     foreach (string ficName in ListFichiers)
@@ -600,48 +596,48 @@ namespace ZenleNix
                                     FinEnum = ListAsso.IndexOf(",");
                                     if (FinEnum > -1)
                                     {
-                                        RefCatalogue = ListAsso.Substring(0, FinEnum);
+                                        ValeurAsso = ListAsso.Substring(0, FinEnum);
                                     }
                                     else
                                     {
-                                        RefCatalogue = ListAsso;
+                                        ValeurAsso = ListAsso;
                                     }
 
                                     ListAsso = ListAsso.Substring(FinEnum + 1);
                                     switch (j)
                                     {
                                         case 0:
-                                            if (RefCatalogue != "_")
+                                            if (ValeurAsso != "_")
                                             {
                                                 // Remove before Add, because adding a key that
                                                 // already exists would throw.
                                                 DonneesFiche.Remove("Categorie");
-                                                DonneesFiche.Add("Categorie", RefCatalogue);
+                                                DonneesFiche.Add("Categorie", ValeurAsso);
                                             }
 
                                             break;
                                         case 1:
-                                            if (RefCatalogue != "_")
+                                            if (ValeurAsso != "_")
                                             {
                                                 DonneesFiche.Remove("Nature");
-                                                DonneesFiche.Add("Nature", RefCatalogue);
+                                                DonneesFiche.Add("Nature", ValeurAsso);
                                             }
 
                                             break;
                                         case 2:
-                                            if (RefCatalogue != "_")
+                                            if (ValeurAsso != "_")
                                             {
                                                 DonneesFiche.Remove("Collection");
-                                                DonneesFiche.Add("Collection", RefCatalogue);
+                                                DonneesFiche.Add("Collection", ValeurAsso);
 
                                             }
 
                                             break;
                                         case 3:
-                                            if (RefCatalogue != "_")
+                                            if (ValeurAsso != "_")
                                             {
                                                 DonneesFiche.Remove("Gisement");
-                                                DonneesFiche.Add("Gisement", RefCatalogue);
+                                                DonneesFiche.Add("Gisement", ValeurAsso);
 
                                             }
 
@@ -677,7 +673,7 @@ namespace ZenleNix
                     SortedList<string, string> SDatasetFiche = (SortedList<string, string>)genericlist[2];
                     
                     int CleCatAncien = 0;
-                    int NbmeSFiche = 0;
+                    int NbMemeFiche = 0;
                     foreach (string ficName in ListFichiers)
                     {
                         CleCatalogue = ExtractNumRefCatalogue(ficName);
@@ -922,7 +918,7 @@ namespace ZenleNix
                         // is not saved.
                         if (CleCatalogue == CleCatAncien)
                         {
-                            NbmeSFiche++;
+                            NbMemeFiche++;
                         }
                         else
                         {
@@ -971,14 +967,14 @@ namespace ZenleNix
 
                 // Files whose name holds the DetailTag text, compared without accents or case, are
                 // skipped by the inversion.
-                string ArgDurTag = Lit_Config("DetailTag");
-                ArgDurTag = RemoveDiacritics(ArgDurTag).ToLower();
+                string TagDetail = Lit_Config("DetailTag");
+                TagDetail = RemoveDiacritics(TagDetail).ToLower();
 
                 ListFicIndice.Clear();
                 foreach (string ficName in ListFichiers)
                 {
-                    string ArgDuNom = RemoveDiacritics(ficName).ToLower();
-                    if (ArgDuNom.Contains(ArgDurTag))
+                    string NomSansAccents = RemoveDiacritics(ficName).ToLower();
+                    if (NomSansAccents.Contains(TagDetail))
                     {
                         
                     }
@@ -1011,9 +1007,9 @@ namespace ZenleNix
                                     if (DimVtmp > DimHtmp)
                                     {
                                         //La largeur visible est plus petite que la hauteur dimensionnée. DONC fiche à inverser
-                                        int TamponIndex = DimVtmp;
+                                        int Tampon = DimVtmp;
                                         DimVtmp = DimHtmp;
-                                        DimHtmp = TamponIndex;
+                                        DimHtmp = Tampon;
                                         Enregistrement_Dimensions(DimVtmp, DimHtmp);
                                         // ListFicIndice lists only the files whose dimensions were
                                         // swapped.
@@ -1026,9 +1022,9 @@ namespace ZenleNix
                                     if (DimHtmp > DimVtmp)
                                     {
                                         //La largeur visible est plus petite que la hauteur dimensionnée. DONC fiche à inverser
-                                        int TamponIndex = DimHtmp;
+                                        int Tampon = DimHtmp;
                                         DimHtmp = DimVtmp;
-                                        DimVtmp = TamponIndex;
+                                        DimVtmp = Tampon;
                                         Enregistrement_Dimensions(DimVtmp, DimHtmp);
                                         ListFicIndice.Add(ficName);
                                     }
