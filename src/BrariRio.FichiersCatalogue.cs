@@ -177,9 +177,9 @@ namespace ZenleNix
             {
                 StringBuilder csv = new StringBuilder();
 
-                foreach (KeyValuePair<string, string> cpl in DataConfig)
+                foreach (KeyValuePair<string, string> kvp in DataConfig)
                 {
-                    csv.Append(string.Join(";", cpl.Key, cpl.Value) + "\n");
+                    csv.Append(string.Join(";", kvp.Key, kvp.Value) + "\n");
                 }
                 string result = csv.ToString();
                 sw = new StreamWriter(new FileStream(NomCSV, FileMode.Create, FileAccess.Write));
@@ -523,9 +523,9 @@ namespace ZenleNix
             {
                 StringBuilder csv = new StringBuilder();
 
-                foreach (KeyValuePair<string, string> cpl in DataConfig)
+                foreach (KeyValuePair<string, string> kvp in DataConfig)
                 {
-                    csv.Append(string.Join(";", cpl.Key, cpl.Value) + "\n");
+                    csv.Append(string.Join(";", kvp.Key, kvp.Value) + "\n");
                 }
                 string result = csv.ToString();
                 sw = new StreamWriter(new FileStream(NomCSV, FileMode.Create, FileAccess.Write));
@@ -798,7 +798,7 @@ namespace ZenleNix
 
         #endregion
         #region Charge_BdD
-        private void Charge_BdD(string ConfigPath)
+        private void Charge_BdD(string BdDPath)
         {
             DataTable dtImportedItems = new DataTable();
             bool returncode = true;
@@ -806,7 +806,7 @@ namespace ZenleNix
             // We read the file and put it's content in a datatable
             try
             {
-                dtImportedItems = Import_CSV(ConfigPath, true);
+                dtImportedItems = Import_CSV(BdDPath, true);
                 // and import it
                 returncode = Save_Import_Table(dtImportedItems);
             }
@@ -821,7 +821,7 @@ namespace ZenleNix
             if (!returncode)
 
             {
-                Ecrit_Config("ActiveBdD", ConfigPath);
+                Ecrit_Config("ActiveBdD", BdDPath);
             }
             else
             {
@@ -1158,10 +1158,10 @@ namespace ZenleNix
             string file = Path.GetFileName(openFileDialog2.FileName);
             int posCut = openFileDialog2.FileName.LastIndexOf(file);
             string cleanpath = openFileDialog2.FileName.Substring(0, posCut);
-            string BggPath = Application.StartupPath;
+            string AppPath = Application.StartupPath;
             string SourceFile = System.IO.Path.Combine(cleanpath, file);
-            string DestFile = System.IO.Path.Combine(BggPath, "artcollection.db");
-            CopyBinaryFile(SourceFile, DestFile, BggPath);
+            string DestFile = System.IO.Path.Combine(AppPath, "artcollection.db");
+            CopyBinaryFile(SourceFile, DestFile, AppPath);
 
         }
         #endregion  
