@@ -80,7 +80,7 @@ namespace ZenleNix
 
                 DataPath = Liens_Datas();
 
-                bool resultInfo2 = Enr_Catalogue(DataPath, saveFileDialog1.FileName.ToString());
+                bool resultInfo2 = Enr_Catalogue(DataPath, saveFileDialog1.FileName);
                 // A catalogue that could not be written is not marked as saved, and the files
                 // an existing one refers to are not offered for deletion.
                 if (!resultInfo2)
@@ -349,8 +349,6 @@ namespace ZenleNix
             DialogResult resultInfo = openFileDialog1.ShowDialog();
             if (resultInfo == DialogResult.Cancel)
                 return;
-            DataTable dtImportedItems = new DataTable();
-            DataTable dtImportedTitle = new DataTable();
 
             if (resultInfo == DialogResult.OK)
             {
@@ -777,9 +775,6 @@ namespace ZenleNix
         private bool Write_Import_Config(SortedList<string, string> DataConfig)
         {
             Configuration Conf = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
-
-            AppSettingsSection csec;
-            csec = (AppSettingsSection)Conf.GetSection("appSettings");
 
             foreach (KeyValuePair<string, string> this_line in DataConfig)
             {

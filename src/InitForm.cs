@@ -216,8 +216,6 @@ namespace ZenleNix
         {
             // Before the dialog opens, the saved catalogue path is preselected. Text already in
             // InitRepTxt overrides it.
-            Environment.SpecialFolder root = folderDialog.RootFolder;
-
             try
             {
                 // A missing PathCatalogue key gives null, and ToString then throws. The exception
@@ -230,7 +228,6 @@ namespace ZenleNix
             }
 
             if (InitRepTxt.Text != "") folderDialog.SelectedPath = InitRepTxt.Text;
-            root = folderDialog.RootFolder;
             DialogResult result = folderDialog.ShowDialog();
 
             if (result == DialogResult.OK)
@@ -320,7 +317,6 @@ namespace ZenleNix
 
                 // Write New Config
                 Configuration NewConfigFile = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
-                AppSettingsSection AppSetNewFile = (AppSettingsSection)NewConfigFile.GetSection("appSettings");
 
                 // Each key is removed before it is added. Otherwise Add on an existing appSettings
                 // key appends the new value to the old one with a comma.
@@ -418,7 +414,6 @@ namespace ZenleNix
             {
                 // Write New Config
                 Configuration NewConfigFile = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
-                AppSettingsSection AppSetNewFile = (AppSettingsSection)NewConfigFile.GetSection("appSettings");
 
                 NewConfigFile.AppSettings.Settings.Remove(elementkey);
                 NewConfigFile.AppSettings.Settings.Add(elementkey, elementvalue);
@@ -483,7 +478,6 @@ namespace ZenleNix
             {
                 try
                 {
-                    Environment.SpecialFolder root = folderDialog.RootFolder;
                     string[] File = Directory.GetFiles(ChaineRep.Trim(), "*.jpg");
                     FichiersTrouves = File.Length;
 
@@ -583,9 +577,6 @@ namespace ZenleNix
                     MessageBoxDefaultButton.Button1);
                     return;
                 }
-
-                string TruePath = DataTest["ActivePref"];
-                string TrueFic = DataTest["ActiveBdD"];
 
                 string TrueDir = DataTest["PathCatalogue"];
 
