@@ -36,7 +36,7 @@ namespace ZenleNix
         private void BackWorkerAnalyse_DoWork(object sender, DoWorkEventArgs e)
         {
             // Receives the array of .jpg paths that Verif_Rep passes to RunWorkerAsync.
-            string[] strTest_string_tabable = (string[])e.Argument;
+            string[] fichiers = (string[])e.Argument;
             int iTaille = 0;
             int iPoids = 0;
             int Alarm0Ko = 0;
@@ -67,14 +67,14 @@ namespace ZenleNix
 
             // The maximum is 10 above the file count, so the per-file steps never fill the bar.
             // For example, 40 files give a maximum of 50 and a last reported value of 40.
-            frmPgBar.SetMaximum(strTest_string_tabable.Length + 10 );
+            frmPgBar.SetMaximum(fichiers.Length + 10 );
             PGValue = 0;
             frmPgBar.SetChargeLabel("Chargement...");
             frmPgBar.SetEtapeLabel("Analyse du répertoire");
 
             // Files are checked in parallel, so every shared counter is changed only through
             // Interlocked.
-            Parallel.ForEach(strTest_string_tabable, fichier =>
+            Parallel.ForEach(fichiers, fichier =>
             {
                 FileInfo info = new System.IO.FileInfo(fichier);
                 // Length is in bytes, so any file over 650 Ko (665600 bytes) counts as heavy.
