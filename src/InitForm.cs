@@ -36,7 +36,7 @@ namespace ZenleNix
         private void BackWorkerAnalyse_DoWork(object sender, DoWorkEventArgs e)
         {
             // Receives the array of .jpg paths that Verif_Rep passes to RunWorkerAsync.
-            string[] strTest_string_tabable = (string[])e.Argument;
+            string[] fichiers = (string[])e.Argument;
             int iTaille = 0;
             int iPoids = 0;
             int Alarm0Ko = 0;
@@ -67,14 +67,14 @@ namespace ZenleNix
 
             // The maximum is 10 above the file count, so the per-file steps never fill the bar.
             // For example, 40 files give a maximum of 50 and a last reported value of 40.
-            frmPgBar.SetMaximum(strTest_string_tabable.Length + 10 );
+            frmPgBar.SetMaximum(fichiers.Length + 10 );
             PGValue = 0;
             frmPgBar.SetChargeLabel("Chargement...");
             frmPgBar.SetEtapeLabel("Analyse du répertoire");
 
             // Files are checked in parallel, so every shared counter is changed only through
             // Interlocked.
-            Parallel.ForEach(strTest_string_tabable, fichier =>
+            Parallel.ForEach(fichiers, fichier =>
             {
                 FileInfo info = new System.IO.FileInfo(fichier);
                 // Length is in bytes, so any file over 650 Ko (665600 bytes) counts as heavy.
@@ -216,8 +216,6 @@ namespace ZenleNix
         {
             // Before the dialog opens, the saved catalogue path is preselected. Text already in
             // InitRepTxt overrides it.
-            Environment.SpecialFolder root = folderDialog.RootFolder;
-
             try
             {
                 // A missing PathCatalogue key gives null, and ToString then throws. The exception
@@ -230,7 +228,6 @@ namespace ZenleNix
             }
 
             if (InitRepTxt.Text != "") folderDialog.SelectedPath = InitRepTxt.Text;
-            root = folderDialog.RootFolder;
             DialogResult result = folderDialog.ShowDialog();
 
             if (result == DialogResult.OK)
@@ -320,7 +317,6 @@ namespace ZenleNix
 
                 // Write New Config
                 Configuration NewConfigFile = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
-                AppSettingsSection AppSetNewFile = (AppSettingsSection)NewConfigFile.GetSection("appSettings");
 
                 // Each key is removed before it is added. Otherwise Add on an existing appSettings
                 // key appends the new value to the old one with a comma.
@@ -418,7 +414,6 @@ namespace ZenleNix
             {
                 // Write New Config
                 Configuration NewConfigFile = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
-                AppSettingsSection AppSetNewFile = (AppSettingsSection)NewConfigFile.GetSection("appSettings");
 
                 NewConfigFile.AppSettings.Settings.Remove(elementkey);
                 NewConfigFile.AppSettings.Settings.Add(elementkey, elementvalue);
@@ -483,7 +478,6 @@ namespace ZenleNix
             {
                 try
                 {
-                    Environment.SpecialFolder root = folderDialog.RootFolder;
                     string[] File = Directory.GetFiles(ChaineRep.Trim(), "*.jpg");
                     FichiersTrouves = File.Length;
 
@@ -583,9 +577,6 @@ namespace ZenleNix
                     MessageBoxDefaultButton.Button1);
                     return;
                 }
-
-                string TruePath = DataTest["ActivePref"];
-                string TrueFic = DataTest["ActiveBdD"];
 
                 string TrueDir = DataTest["PathCatalogue"];
 

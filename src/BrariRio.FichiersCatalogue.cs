@@ -80,7 +80,7 @@ namespace ZenleNix
 
                 DataPath = Liens_Datas();
 
-                bool resultInfo2 = Enr_Catalogue(DataPath, saveFileDialog1.FileName.ToString());
+                bool resultInfo2 = Enr_Catalogue(DataPath, saveFileDialog1.FileName);
                 // A catalogue that could not be written is not marked as saved, and the files
                 // an existing one refers to are not offered for deletion.
                 if (!resultInfo2)
@@ -177,9 +177,9 @@ namespace ZenleNix
             {
                 StringBuilder csv = new StringBuilder();
 
-                foreach (KeyValuePair<string, string> cpl in DataConfig)
+                foreach (KeyValuePair<string, string> kvp in DataConfig)
                 {
-                    csv.Append(string.Join(";", cpl.Key, cpl.Value) + "\n");
+                    csv.Append(string.Join(";", kvp.Key, kvp.Value) + "\n");
                 }
                 string result = csv.ToString();
                 sw = new StreamWriter(new FileStream(NomCSV, FileMode.Create, FileAccess.Write));
@@ -349,8 +349,6 @@ namespace ZenleNix
             DialogResult resultInfo = openFileDialog1.ShowDialog();
             if (resultInfo == DialogResult.Cancel)
                 return;
-            DataTable dtImportedItems = new DataTable();
-            DataTable dtImportedTitle = new DataTable();
 
             if (resultInfo == DialogResult.OK)
             {
@@ -523,9 +521,9 @@ namespace ZenleNix
             {
                 StringBuilder csv = new StringBuilder();
 
-                foreach (KeyValuePair<string, string> cpl in DataConfig)
+                foreach (KeyValuePair<string, string> kvp in DataConfig)
                 {
-                    csv.Append(string.Join(";", cpl.Key, cpl.Value) + "\n");
+                    csv.Append(string.Join(";", kvp.Key, kvp.Value) + "\n");
                 }
                 string result = csv.ToString();
                 sw = new StreamWriter(new FileStream(NomCSV, FileMode.Create, FileAccess.Write));
@@ -778,9 +776,6 @@ namespace ZenleNix
         {
             Configuration Conf = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
 
-            AppSettingsSection csec;
-            csec = (AppSettingsSection)Conf.GetSection("appSettings");
-
             foreach (KeyValuePair<string, string> this_line in DataConfig)
             {
 
@@ -798,7 +793,7 @@ namespace ZenleNix
 
         #endregion
         #region Charge_BdD
-        private void Charge_BdD(string ConfigPath)
+        private void Charge_BdD(string BdDPath)
         {
             DataTable dtImportedItems = new DataTable();
             bool returncode = true;
@@ -806,7 +801,7 @@ namespace ZenleNix
             // We read the file and put it's content in a datatable
             try
             {
-                dtImportedItems = Import_CSV(ConfigPath, true);
+                dtImportedItems = Import_CSV(BdDPath, true);
                 // and import it
                 returncode = Save_Import_Table(dtImportedItems);
             }
@@ -821,7 +816,7 @@ namespace ZenleNix
             if (!returncode)
 
             {
-                Ecrit_Config("ActiveBdD", ConfigPath);
+                Ecrit_Config("ActiveBdD", BdDPath);
             }
             else
             {
@@ -1158,10 +1153,10 @@ namespace ZenleNix
             string file = Path.GetFileName(openFileDialog2.FileName);
             int posCut = openFileDialog2.FileName.LastIndexOf(file);
             string cleanpath = openFileDialog2.FileName.Substring(0, posCut);
-            string BggPath = Application.StartupPath;
+            string AppPath = Application.StartupPath;
             string SourceFile = System.IO.Path.Combine(cleanpath, file);
-            string DestFile = System.IO.Path.Combine(BggPath, "artcollection.db");
-            CopyBinaryFile(SourceFile, DestFile, BggPath);
+            string DestFile = System.IO.Path.Combine(AppPath, "artcollection.db");
+            CopyBinaryFile(SourceFile, DestFile, AppPath);
 
         }
         #endregion  
