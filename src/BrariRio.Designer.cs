@@ -263,9 +263,9 @@ namespace ZenleNix
             this.saveFileDialog1 = new System.Windows.Forms.SaveFileDialog();
             this.openFileDialog1 = new System.Windows.Forms.OpenFileDialog();
             this.BackWorkerBdD = new System.ComponentModel.BackgroundWorker();
-            this.SIHK = new System.Windows.Forms.Label();
-            this.IHI = new System.Windows.Forms.Label();
-            this.IHK = new System.Windows.Forms.Label();
+            this.SearchImageHoverKeyLabel = new System.Windows.Forms.Label();
+            this.ImageHoverIndexLabel = new System.Windows.Forms.Label();
+            this.ImageHoverKeyLabel = new System.Windows.Forms.Label();
             this.HoverTextLabel = new System.Windows.Forms.Label();
             this.openFileDialog2 = new System.Windows.Forms.OpenFileDialog();
             this.doubleClickTimer6 = new System.Windows.Forms.Timer(this.components);
@@ -284,7 +284,7 @@ namespace ZenleNix
             this.imageList3 = new System.Windows.Forms.ImageList(this.components);
             this.BackWorkerImagesSearch = new System.ComponentModel.BackgroundWorker();
             this.toolTip2 = new System.Windows.Forms.ToolTip(this.components);
-            this.SIHI = new System.Windows.Forms.Label();
+            this.SearchImageHoverIndexLabel = new System.Windows.Forms.Label();
             this.SearchHoverIndexLabel = new System.Windows.Forms.Label();
             this.SearchHoverTextLabel = new System.Windows.Forms.Label();
             this.panel1 = new System.Windows.Forms.Panel();
@@ -2221,23 +2221,23 @@ namespace ZenleNix
             this.BackWorkerBdD.ProgressChanged += new System.ComponentModel.ProgressChangedEventHandler(this.BackWorkerBdD_ProgressChanged);
             this.BackWorkerBdD.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.BackWorkerBdD_RunWorkerCompleted);
             // 
-            // SIHK
+            // SearchImageHoverKeyLabel
             // 
-            resources.ApplyResources(this.SIHK, "SIHK");
-            this.SIHK.ForeColor = System.Drawing.SystemColors.MenuHighlight;
-            this.SIHK.Name = "SIHK";
+            resources.ApplyResources(this.SearchImageHoverKeyLabel, "SIHK");
+            this.SearchImageHoverKeyLabel.ForeColor = System.Drawing.SystemColors.MenuHighlight;
+            this.SearchImageHoverKeyLabel.Name = "SIHK";
             // 
-            // IHI
+            // ImageHoverIndexLabel
             // 
-            resources.ApplyResources(this.IHI, "IHI");
-            this.IHI.ForeColor = System.Drawing.SystemColors.Highlight;
-            this.IHI.Name = "IHI";
+            resources.ApplyResources(this.ImageHoverIndexLabel, "IHI");
+            this.ImageHoverIndexLabel.ForeColor = System.Drawing.SystemColors.Highlight;
+            this.ImageHoverIndexLabel.Name = "IHI";
             // 
-            // IHK
+            // ImageHoverKeyLabel
             // 
-            resources.ApplyResources(this.IHK, "IHK");
-            this.IHK.ForeColor = System.Drawing.SystemColors.Highlight;
-            this.IHK.Name = "IHK";
+            resources.ApplyResources(this.ImageHoverKeyLabel, "IHK");
+            this.ImageHoverKeyLabel.ForeColor = System.Drawing.SystemColors.Highlight;
+            this.ImageHoverKeyLabel.Name = "IHK";
             // 
             // HoverTextLabel
             // 
@@ -2348,11 +2348,11 @@ namespace ZenleNix
             this.BackWorkerImagesSearch.ProgressChanged += new System.ComponentModel.ProgressChangedEventHandler(this.BackWorkerImagesSearch_ProgressChanged);
             this.BackWorkerImagesSearch.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.BackWorkerImagesSearch_RunWorkerCompleted);
             // 
-            // SIHI
+            // SearchImageHoverIndexLabel
             // 
-            resources.ApplyResources(this.SIHI, "SIHI");
-            this.SIHI.ForeColor = System.Drawing.SystemColors.MenuHighlight;
-            this.SIHI.Name = "SIHI";
+            resources.ApplyResources(this.SearchImageHoverIndexLabel, "SIHI");
+            this.SearchImageHoverIndexLabel.ForeColor = System.Drawing.SystemColors.MenuHighlight;
+            this.SearchImageHoverIndexLabel.Name = "SIHI";
             // 
             // SearchHoverIndexLabel
             // 
@@ -2369,13 +2369,13 @@ namespace ZenleNix
             this.panel1.Controls.Add(this.label9);
             this.panel1.Controls.Add(this.label5);
             this.panel1.Controls.Add(this.HoverTextLabel);
-            this.panel1.Controls.Add(this.SIHI);
+            this.panel1.Controls.Add(this.SearchImageHoverIndexLabel);
             this.panel1.Controls.Add(this.SearchHoverIndexLabel);
-            this.panel1.Controls.Add(this.SIHK);
+            this.panel1.Controls.Add(this.SearchImageHoverKeyLabel);
             this.panel1.Controls.Add(this.SearchHoverTextLabel);
             this.panel1.Controls.Add(this.HoverIndexLabel);
-            this.panel1.Controls.Add(this.IHI);
-            this.panel1.Controls.Add(this.IHK);
+            this.panel1.Controls.Add(this.ImageHoverIndexLabel);
+            this.panel1.Controls.Add(this.ImageHoverKeyLabel);
             resources.ApplyResources(this.panel1, "panel1");
             this.panel1.Name = "panel1";
             // 

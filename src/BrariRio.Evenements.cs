@@ -184,16 +184,16 @@ namespace ZenleNix
         {
             ImageHoverIndex = e.Item.Index;
             ImageHoverKey = e.Item.ImageKey;
-            IHI.Text = ImageHoverIndex.ToString();
-            IHK.Text = ImageHoverKey;
+            ImageHoverIndexLabel.Text = ImageHoverIndex.ToString();
+            ImageHoverKeyLabel.Text = ImageHoverKey;
         }
 
         private void SearchImagesView_ItemMouseHover(object sender, ListViewItemMouseHoverEventArgs e)
         {
             SearchImageHoverIndex = e.Item.Index;
             SearchImageHoverKey = e.Item.ImageKey;
-            SIHI.Text = SearchImageHoverIndex.ToString();
-            SIHK.Text = SearchImageHoverKey;
+            SearchImageHoverIndexLabel.Text = SearchImageHoverIndex.ToString();
+            SearchImageHoverKeyLabel.Text = SearchImageHoverKey;
         }
 
         // les vignettes suivent l'ordre des noeuds de l'arbre : même index ; FlagSequence tient

@@ -160,7 +160,7 @@ namespace ZenleNix
             base.Dispose(disposing);
         }
 
-        private Label SIHK;
+        private Label SearchImageHoverKeyLabel;
         /// <summary>
         /// The connection stays null and the connection string stays empty until a catalogue is
         /// chosen. Code using them must handle that first state.
@@ -376,11 +376,11 @@ namespace ZenleNix
         private BackgroundWorker BackWorkerBdD;
         private ToolStripMenuItem toolStripCatRecentsTxt;
         private CodersLab.Windows.Controls.TreeView SearchTreeView;
-        private Label SIHI;
+        private Label SearchImageHoverIndexLabel;
         private Label SearchHoverIndexLabel;
         private Label SearchHoverTextLabel;
-        private Label IHI;
-        private Label IHK;
+        private Label ImageHoverIndexLabel;
+        private Label ImageHoverKeyLabel;
         private Label HoverTextLabel;
         private OpenFileDialog openFileDialog2;
         private Timer doubleClickTimer6;
